@@ -1,0 +1,17 @@
+#!/bin/bash
+# Builds the program and its tests, then runs every test under Mono (in Xvfb).
+set -e
+cd "$(dirname "$0")"
+dotnet build tests/PelraVex.Tests -c Release -nologo -v q
+export MONO_BROWSER_ENGINE=webkit MONO_IOMAP=all
+out=$(mktemp)
+set +e
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
+  tests/PelraVex.Tests/bin/Release/net48/PelraVex.Tests.dll -parallel none "$@" 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+set -e
+# Plain closing line from the runner's summary: "N passed, N failed"
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$out" | tail -1 |
+  while read t e f s; do echo "$((t - f - s)) passed, $((f + e)) failed, $s skipped"; done
+rm -f "$out"
+exit $rc
