@@ -96,7 +96,7 @@ namespace PelraVex
 
             // 4. row - classroom
             if( report.Type == TABLE_TYPE.COURSE_TABLE ||
-                report.Type == TABLE_TYPE.ALL_TABLES )
+                report.Type == TABLE_TYPE.COMMON_TABLE )
             {
                 style = FontStyle.Regular;
                 if( checkBoxClassroomBold.Checked )
@@ -106,10 +106,10 @@ namespace PelraVex
                 richTextBoxCell.SelectionFont = new Font( richTextBoxCell.SelectionFont, style );
                 richTextBoxCell.AppendText( fieldClassroom + Environment.NewLine );
             }
-            // ALL_TABLES passes both checks, so its preview shows the single course-table room row
+            // COMMON_TABLE passes both checks, so its preview shows the single course-table room row
             // and also the exam room line.
             if( report.Type == TABLE_TYPE.EXAM_TABLE ||
-                report.Type == TABLE_TYPE.ALL_TABLES )
+                report.Type == TABLE_TYPE.COMMON_TABLE )
             {
                 style = FontStyle.Regular;
                 if( checkBoxClassroomBold.Checked )
@@ -166,7 +166,7 @@ namespace PelraVex
                 fieldCourse = "Türk Dili - I";
             if( radioButtonCourseCodeName.Checked )
                 fieldCourse = "ZTD101 Türk Dili - I";
-            if( report.Type == TABLE_TYPE.ALL_TABLES ||
+            if( report.Type == TABLE_TYPE.COMMON_TABLE ||
                 report.Type == TABLE_TYPE.COURSE_TABLE )
             {
                 // Course and all-table reports append a suffix. Code gives "ZTD101 (T)". Name or
@@ -296,7 +296,7 @@ namespace PelraVex
             labelDescription.Text = report.Description;
             // Observer and lecturer-emphasis controls are enabled only for the types that include
             // exam schedules.
-            if( report.Type == TABLE_TYPE.ALL_TABLES )
+            if( report.Type == TABLE_TYPE.COMMON_TABLE )
             {
                 labelDescription.Text += " (Haftalık Ders Programı veya Sınav Takvimi)";
                 groupBoxObserverName.Enabled = true;
@@ -341,7 +341,7 @@ namespace PelraVex
             // Observer style and ShowObservers are loaded only for exam-bearing types. For course
             // tables those controls keep their designer state.
             if( report.Type == TABLE_TYPE.EXAM_TABLE ||
-                report.Type == TABLE_TYPE.ALL_TABLES )
+                report.Type == TABLE_TYPE.COMMON_TABLE )
             {
                 radioButtonObserverAcronym.Checked = report.NamingStyleObserver == NAMING_STYLE_OBSERVER.ACRONYM;
                 radioButtonObserverNSurname.Checked = report.NamingStyleObserver == NAMING_STYLE_OBSERVER.N_SURNAME;

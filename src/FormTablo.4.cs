@@ -343,7 +343,7 @@ namespace PelraVex
                 UpdateInterface();
 
                 // The reports are rebuilt for whichever timetable type is active after the edit.
-                reports.CreateReports((Tablo.DersTakvimi) ? TABLE_TYPE.LESSON_TIME_TABLE : TABLE_TYPE.EXAM_TIME_TABLE);
+                reports.CreateReports((Tablo.DersTakvimi) ? TABLE_TYPE.COURSE_TABLE : TABLE_TYPE.EXAM_TABLE);
 
             }
         }

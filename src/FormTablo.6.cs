@@ -11,8 +11,6 @@ namespace PelraVex
 {
     public partial class FormTablo : Form
     {
-        public tablo_t Tablo { get; set; }
-
         /// <summary>
         /// Builds a new workbook with one sheet each for departments, classes, teaching staff,
         /// courses and classrooms, in that tab order. Excel stays hidden until every sheet is

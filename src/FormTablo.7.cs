@@ -198,10 +198,9 @@ namespace PelraVex
                                                 var stder = string.Empty;
                                                 foreach (var i in tdt.DersliklerIndex)
                                                 {
-                                                    // Every TabletDerslikleri entry with this index
-                                                    // repeats the room and its invigilators, so
-                                                    // duplicate entries print twice.
-                                                    var tdt2 = Tablo.TabletDerslikleri.Where(td => td.Index == i);
+                                                    // The room's booking in this tablet's day and
+                                                    // hour, with its invigilators.
+                                                    var tdt2 = Tablo.TabletDerslikleri.Where(td => td.DerslikIndex == i && td.GunIndex == tdt.GunIndex && td.SaatIndex == tdt.SaatIndex);
                                                     foreach (var td in tdt2)
                                                     {
                                                         var d = Tablo.Derslik(i);

@@ -19,9 +19,9 @@ namespace PelraVex
             // Added for every table type. It chooses between exam and course output by itself when
             // the report is built.
             ReportList.Add(new ReportAllProgram());
-            // BOTH registers the course and exam blocks together. Neither block is then skipped,
+            // COMMON_TABLE registers the course and exam blocks together. Neither block is then skipped,
             // so each Id still occurs only once.
-            if (type == TABLE_TYPE.BOTH || type == TABLE_TYPE.COURSE_TABLE)
+            if (type == TABLE_TYPE.COMMON_TABLE || type == TABLE_TYPE.COURSE_TABLE)
             {
                 ReportList.Add(new ReportLecturerCourseProgram());
                 ReportList.Add(new ReportLecturerCourseAndLoad());
@@ -34,7 +34,7 @@ namespace PelraVex
 
             }
 
-            if (type == TABLE_TYPE.BOTH || type == TABLE_TYPE.EXAM_TABLE)
+            if (type == TABLE_TYPE.COMMON_TABLE || type == TABLE_TYPE.EXAM_TABLE)
             {
                 ReportList.Add(new ReportLecturerExamProgram());
                 ReportList.Add(new ReportLecturerExamProgramAndLoad());
