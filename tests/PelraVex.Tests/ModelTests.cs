@@ -1,0 +1,165 @@
+using System.IO;
+using System.Linq;
+using PelraVex;
+using Xunit;
+
+namespace PelraVex.Tests
+{
+    public class ModelTests
+    {
+        [Fact]
+        public void LookupsGiveNullForAnUnknownIndex()
+        {
+            tablo_t t = TestData.Tablo();
+            Assert.Null(t.Gun(99));
+            Assert.Null(t.Saat(-1));
+            Assert.Null(t.Bolum(99));
+            Assert.Null(t.Sinif(99));
+            Assert.Null(t.OgrElm(99));
+            Assert.Null(t.Ders(-1));
+            Assert.Null(t.Derslik(99));
+            Assert.Null(t.Kosul(99));
+            Assert.Equal("BIL101", t.Ders(t.Tabletler[0].DersIndex).Kodu);
+        }
+
+        [Fact]
+        public void GenerateIndexFollowsTheList()
+        {
+            tablo_t t = new tablo_t();
+            Assert.Equal(0, t.BolumGenerateIndex);
+            bolum_t.Seed = t.BolumGenerateIndex;
+            t.Bolumler.Add(new bolum_t { Index = 7 });
+            Assert.Equal(8, t.BolumGenerateIndex);
+        }
+
+        [Fact]
+        public void VersionsCompareAsNumbers()
+        {
+            Assert.Equal("1.02", versiyon.Current);
+            Assert.True(versiyon.IsFirstNewerThanSecond("1.10", "1.02"));
+            Assert.True(versiyon.IsFirstOlderThanSecond("", "1.01"));
+            Assert.True(versiyon.IsFirstEqualOrNewerThanSecond("1.02", "1.02"));
+            Assert.False(versiyon.IsFirstEqualOrNewerThanSecond(null, "1.01"));
+        }
+
+        [Fact]
+        public void ExamBookingIsRemovedOnlyWhenTheLastTabletLeaves()
+        {
+            tablo_t t = TestData.Tablo(true);
+            tablet_t a = t.Tabletler[0], b = t.Tabletler[1];
+            derslik_t d1 = t.Derslikler[0];
+            // b joins a's slot and room D1, as a drop does (FormTablo.4.cs).
+            b.Ata(a.GunIndex, a.SaatIndex);
+            b.DersliklerIndex.Add(d1.Index);
+            t.TabletDersligiYoksaEkle(d1.Index, b.GunIndex, b.SaatIndex);
+            Assert.Equal(2, t.TabletDerslikleri.Count);
+
+            // a leaves D1: b still uses it, the booking and its supervisor stay.
+            t.TabletDersligiTekseYoksaSil(a.GunIndex, a.SaatIndex, d1.Index);
+            a.DersliklerIndex.Remove(d1.Index);
+            Assert.NotNull(t.TabletDersligi(a.GunIndex, a.SaatIndex, d1.Index));
+
+            // b leaves too: the booking goes.
+            t.TabletDersligiTekseYoksaSil(b.GunIndex, b.SaatIndex, d1.Index);
+            b.DersliklerIndex.Remove(d1.Index);
+            Assert.Null(t.TabletDersligi(a.GunIndex, a.SaatIndex, d1.Index));
+        }
+
+        [Fact]
+        public void BookingsNoTabletRefersToAreCleared()
+        {
+            tablo_t t = TestData.Tablo(true);
+            t.TabletDersligiYoksaEkle(t.Derslikler[0].Index, t.Gunler[2].Index, t.Saatler[1].Index);
+            t.Tabletler[0].AtamayiKaldir();
+            t.TabletDersligiReferansiOlmayanlariTemizle();
+            Assert.Empty(t.TabletDerslikleri);
+        }
+
+        [Fact]
+        public void ExamStudentsFillRoomsUpToTheirCapacity()
+        {
+            tablo_t t = TestData.Tablo(true);
+            tablet_t a = t.Tabletler[0];
+            // 40 students: D1 takes 30, D2 the other 10.
+            Assert.Equal(30, t.TabletDerslikToplamYerlesen(a.GunIndex, a.SaatIndex, t.Derslikler[0].Index));
+            Assert.Equal(10, t.TabletDerslikToplamYerlesen(a.GunIndex, a.SaatIndex, t.Derslikler[1].Index));
+            Assert.Equal(0, a.Kalan);
+
+            a.DersliklerIndex.Remove(t.Derslikler[1].Index);
+            t.DerslikMevcutlariniGuncelle(a.GunIndex, a.SaatIndex);
+            Assert.Equal(10, a.Kalan);
+            Assert.Equal(40, t.TabletDerslikToplamMevcut(a.GunIndex, a.SaatIndex, t.Derslikler[0].Index));
+        }
+
+        [Fact]
+        public void SupervisorChecks()
+        {
+            tablo_t t = TestData.Tablo(true);
+            tablet_t a = t.Tabletler[0];
+            int d1 = t.Derslikler[0].Index, d2 = t.Derslikler[1].Index;
+            int ay = t.OgrElmlar[0].Index, mk = t.OgrElmlar[1].Index;
+
+            // MK supervises D1 in a's slot.
+            Assert.True(t.GozetmenlikVarMi(a.GunIndex, a.SaatIndex, mk));
+            Assert.False(t.GozetmenlikVarMi(t.Gunler[1].Index, a.SaatIndex, mk));
+            Assert.True(t.BuDerslikGozetmenlikVarMi(a.GunIndex, a.SaatIndex, d1, mk));
+            Assert.False(t.BuDerslikHaricindeGozetmenlikVarMi(a.GunIndex, a.SaatIndex, d1, mk));
+            Assert.True(t.BuDerslikHaricindeGozetmenlikVarMi(a.GunIndex, a.SaatIndex, d2, mk));
+
+            // AY's own exam is in that slot; as a reserve she counts once more.
+            Assert.True(t.KontrolSinaviVarMi(a.GunIndex, a.SaatIndex, ay));
+            Assert.False(t.YedekGozetmenlikVarMi(a.GunIndex, a.SaatIndex, mk));
+            a.YedekGozetmenlerIndex.Add(mk);
+            Assert.True(t.YedekGozetmenlikVarMi(a.GunIndex, a.SaatIndex, mk));
+            Assert.Equal(2, t.GozetmenlikToplamSayi(mk));
+            Assert.Equal(0, t.GozetmenlikToplamSayi(ay));
+        }
+
+        [Fact]
+        public void RoomAndLecturerClashesSpareASharedGroup()
+        {
+            tablo_t t = TestData.Tablo();
+            tablet_t placed = t.Tabletler[0];
+            int g = placed.GunIndex, s = placed.SaatIndex;
+            Assert.True(t.KontrolDerslik(g, s, placed.DerslikIndex, -1));
+            Assert.False(t.KontrolDerslik(g, s, t.Derslikler[1].Index, -1));
+            Assert.False(t.KontrolDerslik(t.Gunler[1].Index, s, placed.DerslikIndex, -1));
+            Assert.True(t.KontrolOgrElm(g, s, placed.OgrelmIndex, -1));
+            Assert.False(t.KontrolOgrElm(g, s, t.OgrElmlar[1].Index, -1));
+
+            placed.OrtakIndex = 5;
+            Assert.False(t.KontrolDerslik(g, s, placed.DerslikIndex, 5));
+            Assert.False(t.KontrolOgrElm(g, s, placed.OgrelmIndex, 5));
+            Assert.True(t.KontrolOgrElm(g, s, placed.OgrelmIndex, 6));
+        }
+
+        [Fact]
+        public void TermTabletsAndSortedViews()
+        {
+            tablo_t t = TestData.Tablo();
+            t.Dersler[1].Donem = 1;
+            Assert.Equal(3, t.DonemTabletleri().Count());
+            t.Bolumler[0].Sira = 5;
+            Assert.Equal(new[] { "ELK", "BIL" }, t.BolumlerSirali.Select(b => b.Rumuz).ToArray());
+        }
+
+        [Fact]
+        public void DaysGiveTheirNames()
+        {
+            tablo_t t = TestData.Tablo(true);
+            Assert.Equal("15.01.2024 Pazartesi", t.Gunler[0].TarihGunText());
+            Assert.Equal("Salı", t.Gunler[1].Adi);
+            Assert.Equal("Pazar", gun_t.GetGun((int)System.DayOfWeek.Sunday));
+            Assert.Equal("Çarşamba", new gun_t((int)Gun.CARSAMBA).Gun);
+        }
+
+        [Fact]
+        public void TabletImageHasTheCellSize()
+        {
+            tablo_t t = TestData.Tablo(true);
+            t.HucreResimBoyutu = new System.Drawing.Size(90, 45);
+            using (var b = t.TabletImage(t.Tabletler[0], true))
+                Assert.Equal(new System.Drawing.Size(90, 45), b.Size);
+        }
+    }
+}
