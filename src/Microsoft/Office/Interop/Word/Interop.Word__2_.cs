@@ -46,6 +46,12 @@ namespace Microsoft.Office.Interop.Word
 			set;
 		}
 
+		/// <summary>
+		/// Shrinks the range to its start or end (WdCollapseDirection), e.g. to insert after the text.
+		/// </summary>
+		[DispId(101)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Collapse([In][Optional][MarshalAs(UnmanagedType.Struct)] ref object Direction);
 		[DispId(104)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void InsertAfter([In][MarshalAs(UnmanagedType.BStr)] string Text);
