@@ -397,47 +397,34 @@ namespace PelraVex
         {
             bool installed = false;
 
-            // ilk olarak yüklü excel versiyonunu (craddle apps...) kontrol edelim
-            Type excelObj = Type.GetTypeFromProgID("Excel.Application");
-            if (excelObj != null)
-            {
-                // excel referansını alalım
-                Type excelType = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-                // Starts a real Excel process. It is not quit here.
-                Excel.Application excel = (Excel.Application)Activator.CreateInstance(excelType);
+            // excel referansını alalım
+            Excel.Application excel = new Excel.Application();
 
-                // excel govdelisini gizle
-                excel.Visible = false;
+            // excel govdelisini gizle
+            excel.Visible = false;
 
-                float script;
-                // OFFICE 2013 sürümü yada üstüyse
-                if (float.TryParse(excel.Version, NumberStyles.Any, CultureInfo.InvariantCulture, out script))
-                    if (script >= 15)
-                        installed = true;
-            }
+            float script;
+            // OFFICE 2013 sürümü yada üstüyse
+            if (float.TryParse(excel.Version, NumberStyles.Any, CultureInfo.InvariantCulture, out script))
+                if (script >= 15)
+                    installed = true;
             return installed;
         }
         public static bool IsWordInstalled()
         {
             bool installed = false;
 
-            // ilk olarak yüklü word versiyonunu kontrol edelim
-            Type wordObj = Type.GetTypeFromProgID("Word.Application");
-            if (wordObj != null)
-            {
-                // word referansını al
-                Type wordType = Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046"));
-                Word.Application word = (Word.Application)Activator.CreateInstance(wordType);
+            // word referansını al
+            Word.Application word = new Word.Application();
 
-                // word govdelisini gizle
-                word.Visible = false;
+            // word govdelisini gizle
+            word.Visible = false;
 
-                float script;
-                // OFFICE 2013 sürümü ve üstüyse
-                if (float.TryParse(word.Version, NumberStyles.Any, CultureInfo.InvariantCulture, out script))
-                    if (script >= 15)
-                        installed = true;
-            }
+            float script;
+            // OFFICE 2013 sürümü ve üstüyse
+            if (float.TryParse(word.Version, NumberStyles.Any, CultureInfo.InvariantCulture, out script))
+                if (script >= 15)
+                    installed = true;
             return installed;
         }
         #endregion
