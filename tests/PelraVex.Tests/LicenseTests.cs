@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using PelraVex;
 using Xunit;
 
@@ -10,6 +13,40 @@ namespace PelraVex.Tests
         public LicenseTests()
         {
             lisans.RegisterToAnonymousFree();
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string name)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers each message box it shows with the button whose
+        /// text starts with one of the answers (or closes it); returns the texts of the boxes.
+        /// </summary>
+        static string[] AnsweringMessageBoxes(Action action, params string[] answers)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        Button b = f.Controls.OfType<Button>().FirstOrDefault(x => answers.Any(a => x.Text.TrimStart('&').StartsWith(a)));
+                        if (b != null) b.PerformClick(); else f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts.ToArray();
         }
 
         [Fact]
@@ -47,6 +84,55 @@ namespace PelraVex.Tests
             Assert.False(lisans.DecodeLicenseCode(code.Substring(0, code.Length - 3)));
             Assert.False(lisans.DecodeLicenseCode("not a licence"));
             Assert.Equal("Anonim", lisans.License.LicenseName);
+        }
+    
+        [Fact]
+        public void RegisterRefusesAWrongCodeAndKeepsTheLicence()
+        {
+            ayarlar.Settings.LicenseKey = "";
+            using (var f = new FormRegister())
+            {
+                f.Show();
+                Field<TextBox>(f, "textBoxLicenseCode").Text = "WRONG-CODE";
+                string[] boxes = AnsweringMessageBoxes(() => Call(f, "buttonOK_Click"), "OK", "Tamam");
+                Assert.Single(boxes);
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.Equal("", ayarlar.Settings.LicenseKey);
+                Assert.Equal(LicenseType.ANONYMOUS_FREE, lisans.License.LicenseType);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void RegisterStoresACodeOfThisMachine()
+        {
+            string code = lisans.EncodeLicenseCode();
+            ayarlar.Settings.LicenseKey = "";
+            using (var f = new FormRegister())
+            {
+                f.Show();
+                Assert.Equal(lisans.LocalMachineCode(), Field<TextBox>(f, "textBoxMachineCode").Text);
+                Field<TextBox>(f, "textBoxLicenseCode").Text = code;
+                Call(f, "buttonOK_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(code, ayarlar.Settings.LicenseKey);
+            }
+        }
+
+        [Fact]
+        public void LicenceWindowShowsTheLicenceAndRemovingStoresTheFreeCode()
+        {
+            ayarlar.Settings.LicenseKey = "";
+            using (var f = new FormLisans())
+            {
+                f.Show();
+                Call(f, "FormLisans_Shown");
+                Assert.Contains("Ücretsiz Kullanım", Field<TextBox>(f, "textBoxLicenseInfo").Text);
+                AnsweringMessageBoxes(() => Call(f, "buttonRemoveLicense_Click"), "Yes", "Evet", "OK", "Tamam");
+                Assert.True(lisans.DecodeLicenseCode(ayarlar.Settings.LicenseKey));
+                Assert.Equal(LicenseType.ANONYMOUS_FREE, lisans.License.LicenseType);
+                f.Close();
+            }
         }
     }
 }

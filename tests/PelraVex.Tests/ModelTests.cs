@@ -1,5 +1,8 @@
 using System.IO;
 using System.Linq;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using PelraVex;
 using Xunit;
 
@@ -7,6 +10,71 @@ namespace PelraVex.Tests
 {
     public class ModelTests
     {
+        static string TempFile()
+        {
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + utils.FILENAME_EXT);
+        }
+
+        // Every public field and property of the table, hours apart: saat_t keeps only the time.
+        static JObject Fields(tablo_t t)
+        {
+            JObject o = JObject.FromObject(t);
+            o.Remove("Saatler");
+            return o;
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SavedTableIsReadBackWithEveryListAndField(bool sinav)
+        {
+            tablo_t t = TestData.Tablo(sinav);
+            string file = TempFile();
+            try
+            {
+                utils.SaveTablo(t, file);
+                tablo_t r = utils.LoadTablo(file);
+                Assert.NotNull(r);
+                Assert.Equal(Fields(t).ToString(), Fields(r).ToString());
+                Assert.Equal(t.Saatler.Select(s => s.Saat_TekSatir() + s.Birinci + s.Ikinci + s.Index),
+                             r.Saatler.Select(s => s.Saat_TekSatir() + s.Birinci + s.Ikinci + s.Index));
+                Assert.Equal(versiyon.Current, r.Versiyon);
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void AFileWithoutTheHeaderIsRefused()
+        {
+            string file = TempFile();
+            try
+            {
+                File.WriteAllText(file, "<tablo></tablo>");
+                Assert.Null(utils.LoadTablo(file));
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void AFileOfANewerFormatIsSeenAsNewer()
+        {
+            string file = TempFile();
+            try
+            {
+                utils.SaveTablo(TestData.Tablo(), file);
+                // The same file as a later program version would write it.
+                string xml = Encoding.UTF8.GetString(utils.DeCompress(utils.LoadFromFile(file)).ToArray()).TrimEnd('\0');
+                xml = xml.Replace("<tablo_versiyon>" + versiyon.Current + "</tablo_versiyon>", "<tablo_versiyon>1.10</tablo_versiyon>");
+                utils.SaveToFile(file, utils.Compress(new MemoryStream(Encoding.UTF8.GetBytes(xml))));
+
+                tablo_t r = utils.LoadTablo(file);
+                Assert.Equal("1.10", r.Versiyon);
+                // FormMain.OpenTableFile refuses it with this check.
+                Assert.True(versiyon.IsFirstNewerThanSecond(r.Versiyon, versiyon.Current));
+            }
+            finally { File.Delete(file); }
+        }
+
         [Fact]
         public void LookupsGiveNullForAnUnknownIndex()
         {
