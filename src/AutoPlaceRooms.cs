@@ -31,8 +31,8 @@ namespace PelraVex
                         // get tablets placed on this day and hour
                         List<tablet_t> tablets = Tablo.Tabletler.Where(t => t.Atandi && t.GunIndex == g.Index && t.SaatIndex == s.Index).ToList();
 
-                        // This is the table's own room list, not a copy, so indexes here match the
-                        // room indexes stored on tablets.
+                        // This is the table's own room list, not a copy. Positions in it are not
+                        // room indexes: tablets and bookings hold each room's Index.
                         List<derslik_t> SelectedClasses = Tablo.Derslikler;
 
                         List<bool> selected = new List<bool>();
@@ -48,7 +48,7 @@ namespace PelraVex
                         for (int ti = 0; ti < tablets.Count; ti++)
                         {
                             // index_list maps a position in the compacted capacity list back to
-                            // the room index in Derslikler.
+                            // the room's position in Derslikler.
                             List<int> index_list = new List<int>();
                             List<int> capacity_List = new List<int>();
                             int index;
@@ -76,8 +76,8 @@ namespace PelraVex
                                     if (j >= 0)
                                     {
                                         index = index_list[indexes[j]];
-                                        tablets[ti].DersliklerIndex.Add(index);
-                                        Tablo.TabletDersligiYoksaEkle(index, tablets[ti].GunIndex, tablets[ti].SaatIndex);
+                                        tablets[ti].DersliklerIndex.Add(SelectedClasses[index].Index);
+                                        Tablo.TabletDersligiYoksaEkle(SelectedClasses[index].Index, tablets[ti].GunIndex, tablets[ti].SaatIndex);
                                         // Marks the room as used so later tablets in the same slot
                                         // cannot be given it.
                                         selected[index] = true; // now selected

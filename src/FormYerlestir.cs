@@ -48,14 +48,14 @@ namespace PelraVex
 		{
 			// Load runs before the first show, and StartPosition is Manual, so the restored
 			// location is not replaced by a system-chosen one.
-			ayarlar.LoadFormPosition(this);
+			ayarlar.LoadFormPositionSize(this);
 		}
 
 		private void FormYerlestir_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// FormClosing fires however the dialog is closed, so the last position is always
 			// stored.
-			ayarlar.SaveFormPosition(this);
+			ayarlar.SaveFormPositionSize(this);
 		}
 
 		/// <summary>
