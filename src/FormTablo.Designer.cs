@@ -2,6 +2,23 @@ namespace PelraVex
 {
     public partial class FormTablo : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         private void InitializeComponent()
         {
@@ -509,5 +526,74 @@ namespace PelraVex
             PerformLayout();
 
         }
+
+        private System.Windows.Forms.SplitContainer splitContainerTable;
+        private System.Windows.Forms.ListBox listBox_liste;
+        private System.Windows.Forms.ComboBox comboBox_filtre;
+        private System.Windows.Forms.TabControl tabControlCategory;
+        private System.Windows.Forms.TabPage tabPageClass;
+        private System.Windows.Forms.TabPage tabPageLecturer;
+        private System.Windows.Forms.ImageList imageList1;
+        private SourceGrid.Grid gridTable;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripDerslik;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripGozetmen;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTable;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_bilgiler;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_bolumler;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_siniflar;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_ogrelm;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_dersler;
+        private System.Windows.Forms.ToolStripMenuItem ortakDerslerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_derslikler;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemReports;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemExportToExcel;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemExportProgram;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMaintanence;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemXML;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemReCreateTablets;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemAutoArrange;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemAutoDistCourses;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemAutoDistExams;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemAutoDistRooms;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemAutoDistSupervisors;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemCheck;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_iptal;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_derslikleri_kaldir;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_gozetmenleri_kaldir;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel_tablo;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelStat;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton toolStripButtonReports;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripButton toolStripButtonTableEdit;
+        private System.Windows.Forms.ToolStripButton toolStripButtonDepartments;
+        private System.Windows.Forms.ToolStripButton toolStripButton_siniflar;
+        private System.Windows.Forms.ToolStripButton toolStripButton_ogrelm;
+        private System.Windows.Forms.ToolStripButton toolStripButton_dersler;
+        private System.Windows.Forms.ToolStripButton toolStripButton_derslikler;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.ToolStripButton toolStripButtonUnZoom;
+        private System.Windows.Forms.ToolStripButton toolStripButtonZoomDefault;
+        private System.Windows.Forms.ToolStripButton toolStripButtonZoom;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStrip toolStripPreview;
+        private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButtonPreview;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemShowClick;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemShowHover;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemKeepOpen;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripButton toolStripButtonLecturer;
+        private System.Windows.Forms.ToolStripButton toolStripButtonClasses;
+        private System.Windows.Forms.ToolStripButton toolStripButtonRooms;
+        private System.Windows.Forms.ToolStripButton toolStripButtonSupervizors;
     }
 }

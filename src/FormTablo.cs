@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using DevAge.Drawing.HeaderBackgrounds;
 using SourceGrid.Selection;
+using ColumnHeader = SourceGrid.Cells.ColumnHeader;
 
 namespace PelraVex
 {
