@@ -703,7 +703,7 @@ namespace PelraVex
 
         /// <summary>
         /// Builds the clash list in three passes. The first, in lesson mode only, finds one
-        /// lecturer in two or more distinct shared groups in the same slot. The second finds
+        /// lecturer in two or more lessons of the same slot that are not one shared group. The second finds
         /// different year groups of the same department in one slot. The third finds one room used
         /// by several tablets, unless all of them belong to a single shared course.
         /// </summary>
@@ -730,8 +730,9 @@ namespace PelraVex
                                     // Tablets with the same OrtakIndex are one shared lesson. For
                                     // example, three tablets with OrtakIndex 4, 4 and 4 give one
                                     // group and no clash, while 4, 4 and 7 give two groups and a
-                                    // clash.
-                                    if (l.GroupBy(grup => grup.OrtakIndex).Distinct().Count() > 1)
+                                    // clash. A negative OrtakIndex is no shared group, so it
+                                    // always clashes, as in the room check below.
+                                    if (l.Any(grup => grup.OrtakIndex < 0) || l.GroupBy(grup => grup.OrtakIndex).Distinct().Count() > 1)
                                     {
                                         Conflict conflict = new Conflict();
                                         conflict.Kind = o;
