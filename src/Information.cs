@@ -279,9 +279,10 @@ namespace PelraVex
         static string ToShortPathName(string longName)
         {
             // The buffer is sized well above any normal path. If the call fails, the result is an
-            // empty string.
+            // empty string; where kernel32 is not available (Mono on Linux) the long name is used.
             StringBuilder result = new StringBuilder(65000);
-            utils.GetShortPathName(longName, result, result.Capacity);
+            try { utils.GetShortPathName(longName, result, result.Capacity); }
+            catch (TypeLoadException) { return longName; }
             return result.ToString();
         }
 
