@@ -6,8 +6,11 @@ dotnet build tests/PelraVex.Tests -c Release -nologo -v q
 export MONO_BROWSER_ENGINE=webkit MONO_IOMAP=all
 out=$(mktemp)
 set +e
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
-  tests/PelraVex.Tests/bin/Release/net48/PelraVex.Tests.dll -parallel none "$@" 2>&1 | tee "$out"
+# Under Mono, Application.ExecutablePath is the runner's path: the runner runs from the test folder, so that the
+# program finds beside it what the build puts beside PelraVex.dll (Styles, mono-webkit.dll, wkhtmltopdf.exe).
+bin=tests/PelraVex.Tests/bin/Release/net48
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* "$bin/"
+xvfb-run -a mono "$bin/xunit.console.exe" "$bin/PelraVex.Tests.dll" -parallel none "$@" 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
 # Plain closing line from the runner's summary: "N passed, N failed"

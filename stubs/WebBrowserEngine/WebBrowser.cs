@@ -125,8 +125,17 @@ namespace Mono.WebKit
         public bool Back() { return false; }
         public bool Forward() { return false; }
         public void Home() { throw Unused(); }
-        public void Reload() { }
-        public void Reload(ReloadOption option) { }
+        /// <summary>
+        /// WebBrowser.Refresh, which Mono's control also runs whenever it is enabled or disabled
+        /// (a modal dialog disables its owner), forgets the document until the page has loaded
+        /// again: the page is kept and reported loaded at once.
+        /// </summary>
+        public void Reload(ReloadOption option)
+        {
+            if (loadFinished != null)
+                loadFinished(this, new LoadFinishedEventArgs("about:blank"));
+        }
+        public void Reload() { Reload(ReloadOption.None); }
         public void Stop() { }
         public bool CanGoBack { get { return false; } }
         public bool CanGoForward { get { return false; } }
@@ -218,7 +227,7 @@ namespace Mono.WebKit
             s = Regex.Replace(s, @"<br\s*/?>|</(p|div|tr|li|table|caption|h\d)\s*>|<hr[^>]*>", "\n", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"</t[dh]\s*>", "\t", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"<[^>]*>", "");
-            s = WebUtility.HtmlDecode(s).Replace('\u00a0', ' ');
+            s = WebUtility.HtmlDecode(Regex.Replace(s, "&nbsp(?!;)", "&nbsp;")).Replace('\u00a0', ' ');
             s = Regex.Replace(s, @"[ \t]*\n[ \t\n]*", "\n");
             return s.Trim();
         }
