@@ -260,7 +260,7 @@ namespace PelraVex
 
         /// <summary>
         /// Works only in exam mode. Each placed tablet with no backup supervisor gets the first
-        /// lecturer, in list order, for whom YedekGozetmenlikVarMi holds at its day and hour. A
+        /// lecturer, in list order, who is not yet a backup supervisor at its day and hour. A
         /// tablet gets at most one backup supervisor per run. The outer loop over classes repeats
         /// the same work for every class; the Count check keeps later passes from adding more.
         /// </summary>
@@ -287,7 +287,7 @@ namespace PelraVex
                                 {
                                     foreach (var o in this.Tablo.OgrElmlar)
                                     {
-                                        if (this.Tablo.YedekGozetmenlikVarMi(g.Index, s.Index, o.Index))
+                                        if (!this.Tablo.YedekGozetmenlikVarMi(g.Index, s.Index, o.Index))
                                         {
                                             tabutlar.YedekGozetmenlerIndex.Add(o.Index);
                                             break;
