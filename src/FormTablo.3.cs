@@ -334,9 +334,8 @@ namespace PelraVex
             // 2 supervisors give 22. With no supervisor the ratio stays 0 and only the room name
             // is shown.
             int oranOgretmensayisi = 0;
-            // This lookup takes only the room index, while the click handler also passes day and
-            // hour.
-            tderslik_t tderslik_ = Tablo.TabletDersligi(derslik.Index);
+            // The room's booking in this tablet's day and hour, as the click handler looks it up.
+            tderslik_t tderslik_ = Tablo.TabletDersligi(tablet.GunIndex, tablet.SaatIndex, derslik.Index);
             if (tderslik_ != null && checkeditemcount > 0)
                 oranOgretmensayisi = tderslik_.Yerlesen / checkeditemcount;
 

@@ -160,14 +160,6 @@ namespace PelraVex
         }
 
         /// <summary>
-        /// The first booking of the room, whatever its day and hour.
-        /// </summary>
-        public tderslik_t TabletDersligi(int derslikIndex)
-        {
-            return TabletDerslikleri.Find(td => td.DerslikIndex == derslikIndex);
-        }
-
-        /// <summary>
         /// Room first, then day and hour (the order of the tderslik_t constructor).
         /// </summary>
         public void TabletDersligiYoksaEkle(int derslikIndex, int gunIndex, int saatIndex)
