@@ -80,9 +80,12 @@ namespace PelraVex
             return Tarih.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// Date and day name; a weekday without a date gives its name only.
+        /// </summary>
         public string TarihGunText()
         {
-            return TarihText() + " " + Adi;
+            return Tarih == DateTime.MinValue ? Adi : TarihText() + " " + Adi;
         }
 
         public static gun_t ReadXml(XmlNode node, string ver)
@@ -111,7 +114,7 @@ namespace PelraVex
 
         public override string ToString()
         {
-            return Tarih == DateTime.MinValue ? Adi : TarihGunText();
+            return TarihGunText();
         }
     }
 }

@@ -218,7 +218,7 @@ namespace PelraVex.Tests
             Assert.Equal("15.01.2024 Pazartesi", t.Gunler[0].TarihGunText());
             Assert.Equal("Salı", t.Gunler[1].Adi);
             Assert.Equal("Pazar", gun_t.GetGun((int)System.DayOfWeek.Sunday));
-            Assert.Equal("Çarşamba", new gun_t((int)Gun.CARSAMBA).Gun);
+            Assert.Equal("Çarşamba", new gun_t((int)Gun.CARSAMBA).TarihGunText());
         }
 
         [Fact]
