@@ -1,6 +1,13 @@
-// Stand-in for Microsoft Excel (COM automation): reads .xlsx and HTML tables, writes .xlsx.
+// Stand-in for Microsoft Excel (COM automation): reads .xlsx (Open XML SDK) and HTML tables (HtmlAgilityPack), writes .xlsx.
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using X = DocumentFormat.OpenXml.Spreadsheet;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -13,8 +20,273 @@ namespace Microsoft.Office.Interop.Excel
             return s.Length > 31 ? s.Substring(0, 31) : s.Length == 0 ? "Sheet1" : s;
         }
 
-        internal static void Read(Workbook wb, string path) { throw new NotImplementedException(); }
+        internal static string ColumnName(int c)
+        {
+            string s = "";
+            for (; c > 0; c = (c - 1) / 26) s = (char)('A' + (c - 1) % 26) + s;
+            return s;
+        }
 
-        internal static void Write(Workbook wb, string path) { throw new NotImplementedException(); }
+        /// <summary>An .xlsx (a zip, "PK") or else an HTML page, whose tables and text become rows of one sheet.</summary>
+        internal static void Read(Workbook wb, string path)
+        {
+            byte[] head = new byte[2];
+            using (FileStream f = File.OpenRead(path)) f.Read(head, 0, 2);
+            if (head[0] == 'P' && head[1] == 'K') ReadXlsx(wb, path);
+            else ReadHtml(wb, path);
+        }
+
+        private static void ReadXlsx(Workbook wb, string path)
+        {
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(path, false))
+            {
+                WorkbookPart wbp = doc.WorkbookPart;
+                var strings = wbp.SharedStringTablePart?.SharedStringTable.Elements<X.SharedStringItem>().Select(i => i.InnerText).ToList();
+                foreach (X.Sheet sheet in wbp.Workbook.Sheets.Elements<X.Sheet>())
+                {
+                    Worksheet ws = wb.Sheets.Add(After: wb.Sheets.Count > 0 ? wb.Sheets[wb.Sheets.Count] : null);
+                    ws.Name = sheet.Name;
+                    var wsp = (WorksheetPart)wbp.GetPartById(sheet.Id);
+                    foreach (X.Cell cell in wsp.Worksheet.Descendants<X.Cell>())
+                    {
+                        object v;
+                        X.CellValues type = cell.DataType?.Value ?? X.CellValues.Number;
+                        if (type == X.CellValues.InlineString) v = cell.InlineString?.InnerText;
+                        else if (cell.CellValue == null) continue;
+                        else if (type == X.CellValues.SharedString) v = strings[int.Parse(cell.CellValue.Text)];
+                        else if (type == X.CellValues.Boolean) v = cell.CellValue.Text == "1";
+                        else if (type == X.CellValues.Number) v = double.Parse(cell.CellValue.Text, CultureInfo.InvariantCulture);
+                        else v = cell.CellValue.Text;
+                        ws.Range[cell.CellReference.Value].Value2 = v;
+                    }
+                }
+            }
+        }
+
+        private static readonly string[] Blocks = { "h1", "h2", "h3", "h4", "h5", "h6", "p", "li", "caption", "title" };
+
+        private static void ReadHtml(Workbook wb, string path)
+        {
+            var html = new HtmlAgilityPack.HtmlDocument();
+            html.Load(path);
+            Worksheet ws = wb.Sheets.Add();
+            ws.Name = SheetName(Path.GetFileNameWithoutExtension(path));
+            int row = 1;
+            var body = html.DocumentNode.SelectSingleNode("//body") ?? html.DocumentNode;
+            ReadNode(ws, body, ref row);
+        }
+
+        private static string TextOf(HtmlAgilityPack.HtmlNode node) =>
+            Regex.Replace(HtmlAgilityPack.HtmlEntity.DeEntitize(node.InnerText), @"\s+", " ").Trim();
+
+        private static void ReadNode(Worksheet ws, HtmlAgilityPack.HtmlNode node, ref int row)
+        {
+            foreach (var child in node.ChildNodes)
+            {
+                if (child.Name == "table") ReadTable(ws, child, ref row);
+                else if (Blocks.Contains(child.Name) || (child.NodeType == HtmlAgilityPack.HtmlNodeType.Text && node.Name == "body"))
+                {
+                    string text = TextOf(child);
+                    if (text.Length > 0) ws.Cells[row++, 1].Value2 = text;
+                }
+                else if (child.Name != "script" && child.Name != "style" && child.Name != "head") ReadNode(ws, child, ref row);
+            }
+        }
+
+        /// <summary>One row per tr; colspan and rowspan cells are merged as Excel's HTML import does.</summary>
+        private static void ReadTable(Worksheet ws, HtmlAgilityPack.HtmlNode table, ref int row)
+        {
+            var taken = new HashSet<(int, int)>();
+            var rows = table.Descendants("tr").Where(tr => tr.Ancestors("table").First() == table).ToList();
+            foreach (var tr in rows)
+            {
+                int col = 1;
+                foreach (var td in tr.ChildNodes.Where(n => n.Name == "td" || n.Name == "th"))
+                {
+                    while (taken.Contains((row, col))) col++;
+                    int colspan = Math.Max(1, td.GetAttributeValue("colspan", 1)), rowspan = Math.Max(1, td.GetAttributeValue("rowspan", 1));
+                    string text = TextOf(td);
+                    Range cell = ws.Cells[row, col];
+                    if (text.Length > 0) cell.Value2 = text;
+                    if (td.Name == "th") cell.Font.Bold = true;
+                    if (colspan > 1 || rowspan > 1) ws.Range[ColumnName(col) + row + ":" + ColumnName(col + colspan - 1) + (row + rowspan - 1)].Merge();
+                    for (int r = row; r < row + rowspan; r++)
+                        for (int c = col; c < col + colspan; c++) taken.Add((r, c));
+                    col += colspan;
+                }
+                row++;
+            }
+        }
+
+        internal static void Write(Workbook wb, string path)
+        {
+            if (File.Exists(path)) File.Delete(path);
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Create(path, SpreadsheetDocumentType.Workbook))
+            {
+                doc.PackageProperties.Title = wb.Title;
+                doc.PackageProperties.Subject = wb.Subject;
+                doc.PackageProperties.Creator = wb.Author;
+                doc.PackageProperties.Description = wb.Comments;
+                WorkbookPart wbp = doc.AddWorkbookPart();
+                wbp.Workbook = new X.Workbook();
+                var styles = new Styles();
+                var sheets = new X.Sheets();
+                var names = new HashSet<string>();
+                uint id = 1;
+                foreach (Worksheet ws in wb.Sheets.List)
+                {
+                    var wsp = wbp.AddNewPart<WorksheetPart>();
+                    wsp.Worksheet = WriteSheet(ws, styles);
+                    string name = SheetName(ws.Name);
+                    for (int n = 2; !names.Add(name); n++) name = SheetName(ws.Name.Substring(0, Math.Min(ws.Name.Length, 27)) + " (" + n + ")");
+                    sheets.Append(new X.Sheet { Id = wbp.GetIdOfPart(wsp), SheetId = id, Name = name });
+                    if (ws == wb.ActiveSheet)
+                        wbp.Workbook.BookViews = new X.BookViews(new X.WorkbookView { ActiveTab = id - 1 });
+                    id++;
+                }
+                wbp.Workbook.Append(sheets);
+                wbp.AddNewPart<WorkbookStylesPart>().Stylesheet = styles.Stylesheet();
+            }
+        }
+
+        private static X.Worksheet WriteSheet(Worksheet ws, Styles styles)
+        {
+            var result = new X.Worksheet();
+            // Cells with a value or note, and every cell of a bounded area given a format.
+            var cells = new HashSet<(int, int)>(ws.Cells_.Where(p => p.Value.Value != null || p.Value.Note != null).Select(p => p.Key));
+            foreach (Worksheet.Rule rule in ws.Rules)
+                if ((long)(rule.R2 - rule.R1 + 1) * (rule.C2 - rule.C1 + 1) <= 100000)
+                    for (int r = rule.R1; r <= rule.R2; r++)
+                        for (int c = rule.C1; c <= rule.C2; c++) cells.Add((r, c));
+
+            if (ws.ColumnWidths.Count > 0)
+                result.Append(new X.Columns(ws.ColumnWidths.OrderBy(p => p.Key).Select(p =>
+                    new X.Column { Min = (uint)p.Key, Max = (uint)p.Key, Width = p.Value, CustomWidth = true })));
+
+            var data = new X.SheetData();
+            foreach (var line in cells.GroupBy(k => k.Item1).OrderBy(g => g.Key))
+            {
+                var row = new X.Row { RowIndex = (uint)line.Key };
+                if (ws.RowHeights.TryGetValue(line.Key, out double h)) { row.Height = h; row.CustomHeight = true; }
+                foreach (var key in line.OrderBy(k => k.Item2))
+                {
+                    var cell = new X.Cell { CellReference = ColumnName(key.Item2) + key.Item1 };
+                    uint style = styles.Index(ws.FormatOf(key.Item1, key.Item2));
+                    if (style != 0) cell.StyleIndex = style;
+                    object v = ws.GetCell(key.Item1, key.Item2, false)?.Value;
+                    if (v is double d) cell.CellValue = new X.CellValue(d.ToString("R", CultureInfo.InvariantCulture));
+                    else if (v is bool b) { cell.DataType = X.CellValues.Boolean; cell.CellValue = new X.CellValue(b ? "1" : "0"); }
+                    else if (v != null)
+                    {
+                        cell.DataType = X.CellValues.InlineString;
+                        cell.InlineString = new X.InlineString(new X.Text(Convert.ToString(v, CultureInfo.InvariantCulture)) { Space = SpaceProcessingModeValues.Preserve });
+                    }
+                    row.Append(cell);
+                }
+                data.Append(row);
+            }
+            result.Append(data);
+
+            if (ws.Merges.Count > 0)
+                result.Append(new X.MergeCells(ws.Merges.Select(m =>
+                    new X.MergeCell { Reference = ColumnName(m.Item2) + m.Item1 + ":" + ColumnName(m.Item4) + m.Item3 })));
+            if (ws.Lists.Count > 0)
+                result.Append(new X.DataValidations(ws.Lists.Select(l => new X.DataValidation
+                {
+                    Type = X.DataValidationValues.List,
+                    ErrorStyle = X.DataValidationErrorStyleValues.Warning,
+                    AllowBlank = l.IgnoreBlank,
+                    ShowDropDown = !l.InCellDropdown, // Open XML's flag hides the arrow
+                    ShowErrorMessage = l.ShowError,
+                    SequenceOfReferences = new ListValue<StringValue> { InnerText = ColumnName(l.C1) + l.R1 + ":" + ColumnName(l.C2) + l.R2 },
+                    Formula1 = new X.Formula1("\"" + string.Join(",", l.List.Split(';').Select(s => s.Replace("\"", "\"\""))) + "\"")
+                })));
+            var ps = (ExcelPageSetup)ws.PageSetup;
+            result.Append(new X.PageMargins { Left = ps.LeftMargin / 72, Right = ps.RightMargin / 72, Top = ps.TopMargin / 72, Bottom = ps.BottomMargin / 72, Header = 0.3, Footer = 0.3 });
+            result.Append(new X.PageSetup { PaperSize = (uint)ps.PaperSize });
+            return result;
+        }
+
+        /// <summary>The workbook's cell formats, one per distinct set of font, fill, border and alignment.</summary>
+        private class Styles
+        {
+            private readonly List<string> fonts = new List<string> { "False|False|11" }, fills = new List<string> { "", "gray125" },
+                borders = new List<string> { "0|0|0|0" }, formats = new List<string> { "" };
+            private readonly List<X.CellFormat> cellFormats = new List<X.CellFormat> { new X.CellFormat() };
+
+            private static uint IndexIn(List<string> list, string key)
+            {
+                int i = list.IndexOf(key);
+                if (i < 0) { list.Add(key); i = list.Count - 1; }
+                return (uint)i;
+            }
+
+            private static T Get<T>(Dictionary<string, object> f, string key, T otherwise) => f.TryGetValue(key, out object v) ? (T)v : otherwise;
+
+            internal uint Index(Dictionary<string, object> f)
+            {
+                if (f.Count == 0) return 0;
+                uint font = IndexIn(fonts, Get(f, "Bold", false) + "|" + Get(f, "Italic", false) + "|" + Get(f, "Size", 11.0).ToString(CultureInfo.InvariantCulture));
+                uint fill = f.ContainsKey("Fill") ? IndexIn(fills, ((int)f["Fill"]).ToString()) : 0;
+                int all = Get(f, "Border", Get(f, "LineStyle", 0) == (int)XlLineStyle.xlContinuous ? (int)XlBorderWeight.xlThin : 0);
+                uint border = IndexIn(borders, string.Join("|", new[] { "BorderLeft", "BorderRight", "BorderTop", "BorderBottom" }.Select(k => Get(f, k, all))));
+                string key = font + "|" + fill + "|" + border + "|" + Get(f, "NumberFormat", (object)"") + "|" + Get(f, "HAlign", 0) + "|" + Get(f, "VAlign", 0)
+                             + "|" + Get(f, "WrapText", false) + "|" + Get(f, "ShrinkToFit", false) + "|" + Get(f, "Orientation", 0);
+                int i = formats.IndexOf(key);
+                if (i >= 0) return (uint)i;
+                var cf = new X.CellFormat { FontId = font, FillId = fill, BorderId = border, ApplyFont = true, ApplyFill = fill != 0, ApplyBorder = border != 0 };
+                if ((Get(f, "NumberFormat", (object)"") as string) == "@") { cf.NumberFormatId = 49; cf.ApplyNumberFormat = true; }
+                var align = new X.Alignment();
+                switch (Get(f, "HAlign", 0)) { case -4108: align.Horizontal = X.HorizontalAlignmentValues.Center; break; case -4131: align.Horizontal = X.HorizontalAlignmentValues.Left; break; case -4152: align.Horizontal = X.HorizontalAlignmentValues.Right; break; }
+                switch (Get(f, "VAlign", 0)) { case -4108: align.Vertical = X.VerticalAlignmentValues.Center; break; case -4160: align.Vertical = X.VerticalAlignmentValues.Top; break; }
+                if (Get(f, "WrapText", false)) align.WrapText = true;
+                if (Get(f, "ShrinkToFit", false)) align.ShrinkToFit = true;
+                if (Get(f, "Orientation", 0) == (int)XlOrientation.xlUpward) align.TextRotation = 90;
+                if (align.HasAttributes) { cf.Append(align); cf.ApplyAlignment = true; }
+                formats.Add(key);
+                cellFormats.Add(cf);
+                return (uint)(formats.Count - 1);
+            }
+
+            private static X.BorderPropertiesType Edge(X.BorderPropertiesType edge, string weight)
+            {
+                switch (weight)
+                {
+                    case "2": edge.Style = X.BorderStyleValues.Thin; break;
+                    case "4": edge.Style = X.BorderStyleValues.Thick; break;
+                    case "-4138": edge.Style = X.BorderStyleValues.Medium; break;
+                    case "1": edge.Style = X.BorderStyleValues.Hair; break;
+                }
+                return edge;
+            }
+
+            internal X.Stylesheet Stylesheet()
+            {
+                var fontList = new X.Fonts(fonts.Select(k =>
+                {
+                    string[] p = k.Split('|');
+                    var font = new X.Font();
+                    if (p[0] == "True") font.Append(new X.Bold());
+                    if (p[1] == "True") font.Append(new X.Italic());
+                    font.Append(new X.FontSize { Val = double.Parse(p[2], CultureInfo.InvariantCulture) });
+                    font.Append(new X.FontName { Val = "Calibri" });
+                    return font;
+                }));
+                var fillList = new X.Fills(fills.Select((k, i) => i == 0 ? new X.Fill(new X.PatternFill { PatternType = X.PatternValues.None })
+                    : i == 1 ? new X.Fill(new X.PatternFill { PatternType = X.PatternValues.Gray125 })
+                    : new X.Fill(new X.PatternFill(new X.ForegroundColor { Rgb = Rgb(int.Parse(k)) }) { PatternType = X.PatternValues.Solid })));
+                var borderList = new X.Borders(borders.Select(k =>
+                {
+                    string[] p = k.Split('|');
+                    return new X.Border((X.LeftBorder)Edge(new X.LeftBorder(), p[0]), (X.RightBorder)Edge(new X.RightBorder(), p[1]),
+                        (X.TopBorder)Edge(new X.TopBorder(), p[2]), (X.BottomBorder)Edge(new X.BottomBorder(), p[3]), new X.DiagonalBorder());
+                }));
+                return new X.Stylesheet(fontList, fillList, borderList,
+                    new X.CellStyleFormats(new X.CellFormat()), new X.CellFormats(cellFormats));
+            }
+
+            /// <summary>OLE colour 0x00BBGGRR to ARGB hex.</summary>
+            private static string Rgb(int ole) => "FF" + (ole & 0xFF).ToString("X2") + ((ole >> 8) & 0xFF).ToString("X2") + ((ole >> 16) & 0xFF).ToString("X2");
+        }
     }
 }
