@@ -111,7 +111,7 @@ namespace PelraVex
             // checkBox_color
             // 
             this.checkBox_color.AutoSize = true;
-            this.checkBox_color.Location = new System.Drawing.Point(300, 78);
+            this.checkBox_color.Location = new System.Drawing.Point(12, 226);
             this.checkBox_color.Name = "checkBox_color";
             this.checkBox_color.TabIndex = 3;
             this.checkBox_color.Text = "Renkli";
@@ -209,7 +209,7 @@ namespace PelraVex
             // checkBox_fit
             // 
             this.checkBox_fit.AutoSize = true;
-            this.checkBox_fit.Location = new System.Drawing.Point(12, 226);
+            this.checkBox_fit.Location = new System.Drawing.Point(12, 258);
             this.checkBox_fit.Name = "checkBox_fit";
             this.checkBox_fit.TabIndex = 5;
             this.checkBox_fit.Text = "Sayfaya Sığdır";
@@ -219,7 +219,7 @@ namespace PelraVex
             // label_scaling
             // 
             this.label_scaling.AutoSize = true;
-            this.label_scaling.Location = new System.Drawing.Point(170, 227);
+            this.label_scaling.Location = new System.Drawing.Point(170, 259);
             this.label_scaling.Name = "label_scaling";
             this.label_scaling.TabIndex = 6;
             this.label_scaling.Text = "Ölçek (yakınlaştırma)";
@@ -228,7 +228,7 @@ namespace PelraVex
             // 
             this.numericUpDown_scaling.DecimalPlaces = 2;
             this.numericUpDown_scaling.Increment = new decimal(new int[] { 5, 0, 0, 131072 });
-            this.numericUpDown_scaling.Location = new System.Drawing.Point(378, 224);
+            this.numericUpDown_scaling.Location = new System.Drawing.Point(378, 256);
             this.numericUpDown_scaling.Maximum = new decimal(new int[] { 5, 0, 0, 0 });
             this.numericUpDown_scaling.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
             this.numericUpDown_scaling.Name = "numericUpDown_scaling";
@@ -241,7 +241,7 @@ namespace PelraVex
             this.button_ok.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.button_ok.Image = global::PelraVex.Properties.Resources.dialog_ok_24;
             this.button_ok.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button_ok.Location = new System.Drawing.Point(365, 262);
+            this.button_ok.Location = new System.Drawing.Point(365, 294);
             this.button_ok.Name = "button_ok";
             this.button_ok.Size = new System.Drawing.Size(93, 43);
             this.button_ok.TabIndex = 8;
@@ -255,7 +255,7 @@ namespace PelraVex
             this.button_cancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.button_cancel.Image = global::PelraVex.Properties.Resources.dialog_cancel_24;
             this.button_cancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button_cancel.Location = new System.Drawing.Point(256, 262);
+            this.button_cancel.Location = new System.Drawing.Point(256, 294);
             this.button_cancel.Name = "button_cancel";
             this.button_cancel.Size = new System.Drawing.Size(99, 43);
             this.button_cancel.TabIndex = 9;
@@ -268,7 +268,7 @@ namespace PelraVex
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.button_cancel;
-            this.ClientSize = new System.Drawing.Size(470, 317);
+            this.ClientSize = new System.Drawing.Size(470, 349);
             this.Controls.Add(this.label_paper);
             this.Controls.Add(this.comboBox_paper);
             this.Controls.Add(this.groupBox_orientation);
