@@ -122,7 +122,7 @@ namespace PelraVex
         List<saat_t> SaatleriOku()
         {
             List<saat_t> saatler = new List<saat_t>();
-            saat_t.Seed = Tablo.Saatler.Count == 0 ? 0 : Tablo.Saatler.Max(s => s.Index) + 1;
+            int yeni = Tablo.Saatler.Count == 0 ? 0 : Tablo.Saatler.Max(s => s.Index) + 1;
             dataGridView_saatler.EndEdit();
             foreach (DataGridViewRow r in dataGridView_saatler.Rows)
             {
@@ -135,7 +135,7 @@ namespace PelraVex
                 }
                 saat_t s = new saat_t(basla, bitis, r.Cells["saat_birinci"].Value as bool? == true,
                                       r.Cells["saat_ikinci"].Value as bool? == true, Convert.ToString(r.Cells["saat_not"].Value) ?? "");
-                if (r.Cells["saat_index"].Value is int index && !saatler.Any(x => x.Index == index)) s.Index = index;
+                s.Index = (r.Cells["saat_index"].Value is int index && !saatler.Any(x => x.Index == index)) ? index : yeni++;
                 saatler.Add(s);
             }
             return saatler;

@@ -18,14 +18,24 @@ namespace PelraVex.Tests
         {
             var queue = new Queue<Action<Form>>(steps);
             Exception error = null;
+            bool posted = false;
             var timer = new Timer { Interval = 30 };
             timer.Tick += (s, e) =>
             {
+                if (posted) return;
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.DialogResult == DialogResult.None);
                 if (f == null) return;
                 if (queue.Count == 0 || error != null) { f.DialogResult = DialogResult.Cancel; return; }
-                try { queue.Dequeue()(f); }
-                catch (Exception ex) { error = ex; f.DialogResult = DialogResult.Cancel; }
+                // Posted, so that a step which opens a further dialog runs outside this tick and
+                // the timer can hand that dialog to the next step.
+                Action<Form> step = queue.Dequeue();
+                posted = true;
+                f.BeginInvoke((Action)(() =>
+                {
+                    posted = false;
+                    try { step(f); }
+                    catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
+                }));
             };
             timer.Start();
             try { open(); }
