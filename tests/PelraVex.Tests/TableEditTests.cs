@@ -193,6 +193,7 @@ namespace PelraVex.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
+                if (Directory.Exists(config)) Directory.Delete(config, true);
             }
         }
     }
