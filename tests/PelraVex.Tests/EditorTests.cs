@@ -60,6 +60,34 @@ namespace PelraVex.Tests
 
     public class EditorTests
     {
+        public EditorTests()
+        {
+            // The program loads its settings at start (FormMain_Load).
+            if (ayarlar.FormPositionSizes == null) ayarlar.LoadSettings();
+        }
+
+        /// <summary>Shows a list window modeless, runs its handlers while the steps answer the
+        /// dialogs they open, and closes it.</summary>
+        static void WithList(Form list, Action<Form> handlers, params Action<Form>[] steps)
+        {
+            list.Show();
+            try { Dialogs.Run(() => handlers(list), steps); }
+            finally { list.Close(); list.Dispose(); }
+        }
+
+        static Action<Form> Fill(string button, params (string name, object value)[] fields) => f =>
+        {
+            foreach (var (name, value) in fields)
+            {
+                Control c = Dialogs.Get<Control>(f, name);
+                if (c is NumericUpDown n) n.Value = Convert.ToDecimal(value);
+                else if (c is CheckBox k) k.Checked = (bool)value;
+                else if (c is ComboBox b && !(value is string)) b.SelectedItem = value;
+                else c.Text = (string)value;
+            }
+            Dialogs.Click(f, button);
+        };
+
         [Fact]
         public void ARecordWithoutRumuzIsRefused()
         {

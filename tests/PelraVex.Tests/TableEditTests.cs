@@ -11,9 +11,8 @@ namespace PelraVex.Tests
     {
         public TableEditTests()
         {
-            // The day dialogs keep their window positions in the settings.
-            if (ayarlar.FormPositionSizes == null) ayarlar.FormPositionSizes = new List<FormPositionSize>();
-            if (ayarlar.TableRowHourTemplates == null) ayarlar.TableRowHourTemplates = new List<TableRowHourTemplate>();
+            // The program loads its settings at start (FormMain_Load).
+            if (ayarlar.FormPositionSizes == null) ayarlar.LoadSettings();
         }
 
         static DataGridView Hours(Form f) => Dialogs.Get<DataGridView>(f, "dataGridView_saatler");
@@ -196,5 +195,6 @@ namespace PelraVex.Tests
                 if (Directory.Exists(config)) Directory.Delete(config, true);
             }
         }
+
     }
 }
