@@ -41,7 +41,7 @@ namespace SourceGrid.Cells
 
         public ColumnInfo Column { get; internal set; }
 
-        public virtual string DisplayText { get { return value == null ? null : value.ToString(); } }
+        internal string DisplayText { get { return value == null ? null : value.ToString(); } }
 
         private void Invalidate()
         {
@@ -90,7 +90,7 @@ namespace SourceGrid.Cells.Views
         /// <summary>When set, draws the text instead of the plain drawer (e.g. rotated text).</summary>
         public DevAge.Drawing.VisualElements.TextGDI ElementText { get; set; }
 
-        public virtual void Draw(GraphicsCache cache, Rectangle r, SourceGrid.Cells.Cell cell)
+        internal void Draw(GraphicsCache cache, Rectangle r, SourceGrid.Cells.Cell cell)
         {
             Graphics g = cache.Graphics;
             // An opaque base first: BackColor may be translucent (cells dimmed during a drag).

@@ -21,7 +21,7 @@ namespace DevAge.Drawing
         }
 
         /// <summary>Drawn width in whole pixels: any line thinner than a pixel is a hairline.</summary>
-        public int PixelWidth { get { return Width <= 0 || Color.A == 0 ? 0 : System.Math.Max(1, (int)System.Math.Round(Width)); } }
+        internal int PixelWidth { get { return Width <= 0 || Color.A == 0 ? 0 : System.Math.Max(1, (int)System.Math.Round(Width)); } }
     }
 
     public struct RectangleBorder
@@ -35,7 +35,7 @@ namespace DevAge.Drawing
             Top = top; Bottom = bottom; Left = left; Right = right;
         }
 
-        public void Draw(Graphics g, Rectangle r)
+        internal void Draw(Graphics g, Rectangle r)
         {
             Fill(g, Top, new Rectangle(r.X, r.Y, r.Width, Top.PixelWidth));
             Fill(g, Bottom, new Rectangle(r.X, r.Bottom - Bottom.PixelWidth, r.Width, Bottom.PixelWidth));
@@ -61,7 +61,7 @@ namespace DevAge.Drawing
             return b;
         }
 
-        public void Clear()
+        internal void Clear()
         {
             foreach (var b in brushes.Values) b.Dispose();
             brushes.Clear();
@@ -100,7 +100,7 @@ namespace DevAge.Drawing.VisualElements
         public Color ForeColor { get; set; }
         public StringFormat StringFormat { get; set; }
 
-        public void Draw(GraphicsCache graphics, RectangleF area)
+        internal void Draw(GraphicsCache graphics, RectangleF area)
         {
             OnDraw(graphics, area);
         }

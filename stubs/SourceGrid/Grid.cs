@@ -564,7 +564,7 @@ namespace SourceGrid.Selection
 
         public Position ActivePosition { get; internal set; }
 
-        public Position SelectedPosition { get; private set; }
+        internal Position SelectedPosition { get; private set; }
 
         public bool Focus(Position position, bool resetSelection)
         {
