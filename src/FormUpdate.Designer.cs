@@ -59,6 +59,7 @@ namespace PelraVex
             this.textBox_aciklama.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textBox_aciklama.Size = new System.Drawing.Size(440, 120);
             this.textBox_aciklama.TabIndex = 1;
+            this.textBox_aciklama.TabStop = false;
             // 
             // progressBar1
             // 
