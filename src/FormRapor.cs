@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using System.IO;
 using Microsoft.Office.Interop.Excel;
+using Word = Microsoft.Office.Interop.Word;
 using System.Diagnostics;
 
 
@@ -894,6 +895,228 @@ namespace PelraVex
                     WOrkBook.Close(false);
                 }
             }
+        }
+
+        private void toolStripButtonWORD_Click(object sender, EventArgs e)
+        {
+            overwrite = false;
+
+            if (checkedListBox_liste.CheckedItems.Count > 1)
+            {
+                FormReportExport dlgExport = new FormReportExport();
+
+                dlgExport.Folder = ayarlar.Settings.ReportFolder;
+                dlgExport.SingleDocument = ayarlar.Settings.ReportSingleDocument;
+                dlgExport.DiscretePages = ayarlar.Settings.ReportDiscretePages;
+                dlgExport.OpenFileOrFolder = ayarlar.Settings.ReportOpenFileOrFolder;
+
+                if (dlgExport.ShowDialog() == DialogResult.OK)
+                {
+                    ayarlar.Settings.ReportFolder = dlgExport.Folder;
+                    ayarlar.Settings.ReportSingleDocument = dlgExport.SingleDocument;
+                    ayarlar.Settings.ReportDiscretePages = dlgExport.DiscretePages;
+                    ayarlar.Settings.ReportOpenFileOrFolder = dlgExport.OpenFileOrFolder;
+
+                    if (ayarlar.Settings.ReportSingleDocument)
+                    {
+                        saveFileDialog1.OverwritePrompt = false;
+                        saveFileDialog1.InitialDirectory = ayarlar.Settings.ReportFolder;
+                        saveFileDialog1.FileName = GenerateFileName(comboBox_kategori.Text, "docx");
+
+                        if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                        {
+                            FormProgress fp = new FormProgress(0, checkedListBox_liste.CheckedItems.Count);
+                            fp.Show();
+
+                            // A hidden Word instance builds one document from every checked item.
+                            Word.Application word = new Word.Application();
+                            word.Visible = false;
+                            Word.Document document = NewWordDocument(word);
+
+                            foreach (object o in checkedListBox_liste.CheckedItems)
+                            {
+                                UpdateBrowser(o);
+                                // As in the PDF export, a page break goes only between items and
+                                // only when ReportDiscretePages is set.
+                                InsertReport(document, checkedListBox_liste.CheckedItems.IndexOf(o) > 0 && ayarlar.Settings.ReportDiscretePages);
+                                fp.ProgressIncrement(webBrowser1.DocumentTitle);
+
+                                if (fp.Cancel)
+                                    break;
+                            }
+
+                            fp.Close();
+
+                            // A cancelled run saves nothing. The saved document is shown only when
+                            // ReportOpenFileOrFolder is set.
+                            if (!fp.Cancel && ExportStatus.FILE_SAVED == ExportToWord(document, saveFileDialog1.FileName)
+                                && ayarlar.Settings.ReportOpenFileOrFolder)
+                            {
+                                word.Visible = true;
+                                word.Activate();
+                            }
+                            else
+                                document.Close(false);
+                        }
+                    }
+                    else
+                    {
+                        bool bFNE = false;
+
+                        FormProgress fp = new FormProgress(0, checkedListBox_liste.CheckedItems.Count);
+                        fp.Show();
+
+                        Word.Application word = new Word.Application();
+                        word.Visible = false;
+
+                        foreach (object o in checkedListBox_liste.CheckedItems)
+                        {
+                            UpdateBrowser(o);
+
+                            string filename = GenerateFileName(webBrowser1.DocumentTitle, "docx");
+                            string sFilePath = Path.Combine(ayarlar.Settings.ReportFolder, filename);
+
+                            fp.ProgressIncrement(filename);
+
+                            Word.Document document = NewWordDocument(word);
+                            InsertReport(document, false);
+                            if (ExportStatus.CANCELLED == ExportToWord(document, sFilePath))
+                                bFNE = true;
+                            document.Close(false);
+
+                            if (fp.Cancel)
+                                bFNE = true;
+                            if (bFNE)
+                                break;
+                        }
+
+                        fp.Close();
+                        if (!bFNE && ayarlar.Settings.ReportOpenFileOrFolder)
+                        {
+                            Process.Start(ayarlar.Settings.ReportFolder);
+                        }
+                    }
+                }
+            }
+            else
+            {
+                saveFileDialog1.OverwritePrompt = false;
+                saveFileDialog1.InitialDirectory = ayarlar.Settings.ReportFolder;
+                saveFileDialog1.FileName = GenerateFileName(webBrowser1.DocumentTitle, "docx");
+
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    FormProgress fp = new FormProgress(Path.GetFileName(saveFileDialog1.FileName) + " kaydediliyor...");
+                    fp.Show();
+
+                    Word.Application word = new Word.Application();
+                    word.Visible = false;
+                    Word.Document document = NewWordDocument(word);
+                    InsertReport(document, false);
+
+                    fp.Close();
+
+                    // show the report immediately
+                    if (ExportStatus.FILE_SAVED == ExportToWord(document, saveFileDialog1.FileName))
+                    {
+                        word.Visible = true;
+                        word.Activate();
+                    }
+                    else
+                        document.Close(false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new Word document on A4 paper with 10 mm margins, the page the PDF export uses.
+        /// </summary>
+        private Word.Document NewWordDocument(Word.Application word)
+        {
+            Word.Document document = word.Documents.Add();
+            document.PageSetup.PaperSize = Word.WdPaperSize.wdPaperA4;
+            document.PageSetup.TopMargin = word.MillimetersToPoints(10);
+            document.PageSetup.BottomMargin = word.MillimetersToPoints(10);
+            document.PageSetup.LeftMargin = word.MillimetersToPoints(10);
+            document.PageSetup.RightMargin = word.MillimetersToPoints(10);
+            return document;
+        }
+
+        /// <summary>
+        /// Appends the report shown in webBrowser1 to the end of the document, after a page break
+        /// when pageBreak is set. Word reads the HTML from a temp file, as Excel does.
+        /// </summary>
+        private void InsertReport(Word.Document document, bool pageBreak)
+        {
+            object missing = System.Reflection.Missing.Value;
+            object end = Word.WdCollapseDirection.wdCollapseEnd;
+
+            Word.Range range = document.Content;
+            range.Collapse(ref end);
+            if (pageBreak)
+            {
+                object breakType = Word.WdBreakType.wdPageBreak;
+                range.InsertBreak(ref breakType);
+                range = document.Content;
+                range.Collapse(ref end);
+            }
+
+            string temp_path = Path.GetTempFileName();
+            File.WriteAllText(temp_path, webBrowser1.DocumentText);
+            range.InsertFile(temp_path, ref missing, ref missing, ref missing, ref missing);
+            File.Delete(temp_path);
+        }
+
+        /// <summary>
+        /// Asks the same overwrite questions as ExportToHTML, then saves the document as .docx.
+        /// </summary>
+        private ExportStatus ExportToWord(Word.Document document, string filename)
+        {
+            bool cancel = false;
+            bool writeFile = true;
+
+            if (!overwrite && File.Exists(filename))
+            {
+                string sFilename = Path.GetFileName(filename);
+
+                FormAskOverwrite fao = new FormAskOverwrite();
+
+                string message = "'" + sFilename + "' isimli dosya hedef klasörde zaten var." + Environment.NewLine;
+                message += "Bu dosyanın üzerine yenisini yazmak istiyor musunuz?";
+                fao.Message = message;
+
+                DialogResult drDocExists = fao.ShowDialog();
+
+                if (drDocExists == DialogResult.Yes)
+                    writeFile = true;
+                else if (drDocExists == DialogResult.Ignore)
+                {
+                    overwrite = true;
+                    writeFile = true;
+                }
+                else if (drDocExists == DialogResult.Cancel)
+                {
+                    cancel = true;
+                    writeFile = false;
+                }
+                else
+                    writeFile = false;
+            }
+
+            if (writeFile)
+            {
+                // The file is removed first so that Word raises no replace prompt of its own.
+                if (File.Exists(filename))
+                    File.Delete(filename);
+                document.SaveAs2(filename, Word.WdSaveFormat.wdFormatXMLDocument);
+            }
+
+            if (cancel)
+                return ExportStatus.CANCELLED;
+            if (writeFile)
+                return ExportStatus.FILE_SAVED;
+            else
+                return ExportStatus.FILE_NOT_SAVED;
         }
 
         private void toolStripButtonPDF_Click(object sender, EventArgs e)
