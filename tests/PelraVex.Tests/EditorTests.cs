@@ -89,6 +89,144 @@ namespace PelraVex.Tests
         };
 
         [Fact]
+        public void DepartmentsAreAddedEditedAndDeletedAndADeletedDepartmentLeavesNoReferences()
+        {
+            tablo_t t = TestData.Tablo();
+            bolum_t bil = t.Bolumler.Single(b => b.Rumuz == "BIL");
+            WithList(new FormBolumlerList(t, -1), l =>
+            {
+                Dialogs.Call(l, "buttonNew_Click");
+                Dialogs.Call(l, "buttonNew_Click");
+                ((FormBolumlerList)l).Index = t.Bolumler.Single(b => b.Rumuz == "MAK").Index;
+                Dialogs.Call(l, "buttonEdit_Click");
+                ((FormBolumlerList)l).Index = bil.Index;
+                Dialogs.Call(l, "buttonDelete_Click");
+            }, Fill("button_tamam", ("textBox_rumuz", "MAK"), ("textBox_adi", "Makine")),
+               Fill("button_tamam", ("textBox_rumuz", "END"), ("textBox_adi", "Endüstri")),
+               Fill("button_tamam", ("textBox_adi", "Makine Mühendisliği")),
+               Dialogs.Yes);
+
+            Assert.Equal(new[] { "ELK Elektrik Mühendisliği", "MAK Makine Mühendisliği", "END Endüstri" }, t.Bolumler.Select(b => b.Rumuz + " " + b.Adi));
+            Assert.Equal(2, t.Bolumler.Select(b => b.Index).Distinct().Count(i => i > 1));
+            // BIL's class, course and tablets went with it; its lecturer stays, detached.
+            Assert.Equal(new[] { "ELK1" }, t.Siniflar.Select(x => x.Rumuz));
+            Assert.Equal(new[] { "ELK101" }, t.Dersler.Select(x => x.Kodu));
+            Assert.All(t.Tabletler, tb => Assert.Equal("ELK1", t.Sinif(tb.SinifIndex).Rumuz));
+            Assert.Equal(-1, t.OgrElmlar.Single(o => o.Rumuz == "AY").Xref_bolum);
+        }
+
+        [Fact]
+        public void ClassesAreAddedEditedAndDeleted()
+        {
+            tablo_t t = TestData.Tablo();
+            bolum_t elk = t.Bolumler.Single(b => b.Rumuz == "ELK");
+            derslik_t d2 = t.Derslikler.Single(d => d.Rumuz == "D2");
+            WithList(new FormSiniflarList(t, -1), l =>
+            {
+                // "Kaydet ve Yeni", then OK: two classes in one go.
+                Dialogs.Call(l, "toolStripButton_New_Click");
+                ((FormSiniflarList)l).Index = t.Siniflar.Single(x => x.Rumuz == "ELK2").Index;
+                Dialogs.Call(l, "toolStripButton_Edit_Click");
+                ((FormSiniflarList)l).Index = t.Siniflar.Single(x => x.Rumuz == "BIL1").Index;
+                Dialogs.Call(l, "toolStripButton_Delete_Click");
+            }, Fill("button_yeni", ("textBox_rumuz", "ELK2"), ("textBox_adi", "Elektrik 2"), ("comboBox_bolum", elk), ("numericUpDown_yil", 2)),
+               Fill("button_tamam", ("textBox_rumuz", "ELK3"), ("textBox_adi", "Elektrik 3"), ("comboBox_bolum", elk), ("numericUpDown_yil", 3), ("checkBox_ikinci", true)),
+               Fill("button_tamam", ("comboBox_derslik", d2)),
+               Dialogs.Yes);
+
+            Assert.Equal(new[] { "ELK1", "ELK2", "ELK3" }, t.Siniflar.Select(x => x.Rumuz));
+            sinif_t elk2 = t.Siniflar[1], elk3 = t.Siniflar[2];
+            Assert.Equal((elk.Index, 2, false, d2.Index), (elk2.Xref_bolum, elk2.Yil, elk2.Ikinci_ogretim, elk2.Xref_derslik));
+            Assert.Equal((elk.Index, 3, true, -1), (elk3.Xref_bolum, elk3.Yil, elk3.Ikinci_ogretim, elk3.Xref_derslik));
+            Assert.DoesNotContain(t.Tabletler, tb => t.Sinif(tb.SinifIndex) == null);
+        }
+
+        [Fact]
+        public void LecturersAreAddedEditedAndDeleted()
+        {
+            tablo_t t = TestData.Tablo();
+            WithList(new FormLecturerList(t, -1), l =>
+            {
+                Dialogs.Call(l, "button_new_Click");
+                ((FormLecturerList)l).Index = t.OgrElmlar.Single(x => x.Rumuz == "AK").Index;
+                Dialogs.Call(l, "button_edit_Click");
+                ((FormLecturerList)l).Index = t.OgrElmlar.Single(x => x.Rumuz == "MK").Index;
+                Dialogs.Call(l, "button_delete_Click");
+            }, Fill("button_yeni", ("textBox_unvan", "Dr."), ("textBox_adsoyad", "Ali Kara"), ("textBox_rumuz", "AK"), ("textBox_eposta", "ak@example.com")),
+               Fill("button_tamam", ("textBox_unvan", "Doç. Dr."), ("textBox_adsoyad", "Zeynep Ak"), ("textBox_rumuz", "ZA")),
+               Fill("button_tamam", ("textBox_telefon", "222")),
+               Dialogs.Yes);
+
+            Assert.Equal(new[] { "AY", "AK", "ZA" }, t.OgrElmlar.Select(o => o.Rumuz));
+            Assert.Equal(("Dr. Ali Kara", "ak@example.com", "222", -1), (t.OgrElmlar[1].UnvanAdSoyad, t.OgrElmlar[1].Eposta, t.OgrElmlar[1].Telefon, t.OgrElmlar[1].Xref_kosul));
+            Assert.Equal("Doç. Dr. Zeynep Ak", t.OgrElmlar[2].UnvanAdSoyad);
+            // MK's lesson went with MK.
+            Assert.DoesNotContain(t.Tabletler, tb => t.OgrElm(tb.OgrelmIndex) == null);
+        }
+
+        [Fact]
+        public void CoursesAreAddedEditedWithTheirTabletsAndDeleted()
+        {
+            tablo_t t = TestData.Tablo();
+            sinif_t bil1 = t.Siniflar.Single(x => x.Rumuz == "BIL1");
+            ders_t bil101 = t.Dersler.Single(d => d.Kodu == "BIL101");
+            WithList(new FormDerslerList(t, -1), l =>
+            {
+                var dl = (FormDerslerList)l;
+                Dialogs.Get<ListBox>(l, "listBox_siniflar").SelectedItem = bil1;
+                Dialogs.Call(l, "toolStripButton_New_Click");
+                dl.Index = bil101.Index;
+                Dialogs.Call(l, "toolStripButton_Edit_Click");
+                dl.Index = t.Dersler.Single(d => d.Kodu == "BIL103").Index;
+                Dialogs.Get<ListBox>(l, "listBox_siniflar").SelectedItem = bil1;
+                Dialogs.Call(l, "toolStripButton_Delete_Click");
+            }, Fill("button_yeni", ("textBox_kodu", "BIL102"), ("textBox_adi", "Veri Yapıları"), ("comboBox_zorsec", "Seçmeli"), ("numericUpDown_teo", 3), ("textBox_kredi", "3,5")),
+               Fill("button_tamam", ("textBox_kodu", "BIL103"), ("textBox_adi", "Algoritmalar"), ("numericUpDown_teo", 2)),
+               // BIL101 gets a third theory hour: BIL1 gets a fourth tablet.
+               Fill("button_tamam", ("numericUpDown_teo", 3)),
+               Dialogs.Yes);
+
+            Assert.Equal(new[] { "BIL101", "ELK101", "BIL102" }, t.Dersler.Select(d => d.Kodu));
+            ders_t bil102 = t.Dersler[2];
+            // A new course takes the class's year and department, and the type entered.
+            Assert.Equal((1, bil1.Xref_bolum, "Seçmeli", 3), (bil102.Yil, bil102.Xref_bolum, bil102.ZorSec, bil102.Teo));
+            Assert.Equal(4, t.Tabletler.Count(tb => tb.SinifIndex == bil1.Index && tb.DersIndex == bil101.Index));
+        }
+
+        [Fact]
+        public void RoomsAreAddedReorderedEditedAndDeletedAndADeletedRoomLeavesNoReferences()
+        {
+            tablo_t t = TestData.Tablo(true);
+            derslik_t d1 = t.Derslikler.Single(d => d.Rumuz == "D1");
+            WithList(new FormDersliklerList(t, -1), l =>
+            {
+                var dl = (FormDersliklerList)l;
+                Dialogs.Call(l, "buttonNew_Click");
+                Dialogs.Call(l, "buttonNew_Click");
+                // The last one added (D4) moves up above D3.
+                Dialogs.Call(l, "toolStripButtonMoveUp_Click");
+                dl.Index = t.Derslikler.Single(d => d.Rumuz == "D3").Index;
+                Dialogs.Call(l, "buttonEdit_Click");
+                dl.Index = d1.Index;
+                Dialogs.Call(l, "buttonDelete_Click");
+            }, Fill("button_tamam", ("textBox_rumuz", "D3"), ("textBox_adi", "Derslik 3"), ("numericUpDown_kapasite_sinav", 60)),
+               Fill("button_tamam", ("textBox_rumuz", "D4"), ("textBox_adi", "Lab"), ("textBox_bina", "B"), ("textBox_kat", "0"), ("numericUpDown_kapasite_ders", 20), ("checkBox_online", true)),
+               Fill("button_tamam", ("numericUpDown_kapasite_ders", 70)),
+               Dialogs.Yes);
+
+            Assert.Equal(new[] { "D2", "D4", "D3" }, t.DersliklerSirali.Select(d => d.Rumuz));
+            derslik_t d3 = t.Derslikler.Single(d => d.Rumuz == "D3"), d4 = t.Derslikler.Single(d => d.Rumuz == "D4");
+            Assert.Equal((70, 60), (d3.Kapasite_ders, d3.Kapasite_sinav));
+            Assert.Equal(("Lab", "B", "0", 20, true), (d4.Adi, d4.Bina, d4.Kat, d4.Kapasite_ders, d4.Online));
+            Assert.Equal(3, t.Derslikler.Select(d => d.Index).Distinct().Count());
+            // Nothing refers to D1 any more: class, course, tablets and the exam room bookings.
+            Assert.DoesNotContain(t.Siniflar, x => x.Xref_derslik == d1.Index);
+            Assert.DoesNotContain(t.Dersler, x => x.Xref_derslik == d1.Index);
+            Assert.DoesNotContain(t.Tabletler, x => x.DerslikIndex == d1.Index || x.DersliklerIndex.Contains(d1.Index));
+            Assert.Equal(new[] { t.Derslikler.Single(d => d.Rumuz == "D2").Index }, t.TabletDerslikleri.Select(x => x.DerslikIndex));
+        }
+
+        [Fact]
         public void ARecordWithoutRumuzIsRefused()
         {
             tablo_t t = TestData.Tablo();

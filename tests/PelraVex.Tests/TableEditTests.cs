@@ -18,39 +18,79 @@ namespace PelraVex.Tests
         static DataGridView Hours(Form f) => Dialogs.Get<DataGridView>(f, "dataGridView_saatler");
 
         [Fact]
-        public void FileNewMakesALessonTimetableAndAnExamCalendar()
+        public void FileNewMakesALessonTimetableAndAnExamCalendarAndOpensEachInFormTablo()
         {
-            ayarlar.Settings.SchoolName = "Okul";
-            ayarlar.Settings.Department = "Birim";
-            var made = new List<tablo_t>();
+            // FormMain loads and saves its settings: a folder of its own.
+            string config = Path.Combine(Path.GetTempPath(), "pelravex-" + Guid.NewGuid());
+            string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            var main = new FormMain("");
+            var opened = new List<FormTablo>();
             Action<Form, bool, string> fill = (f, sinav, rumuz) =>
             {
                 Dialogs.Get<RadioButton>(f, sinav ? "radioButton_sinav" : "radioButton_ders").Checked = true;
                 Dialogs.Set(f, "textBox_tabloadi", "Tablo " + rumuz);
                 Dialogs.Set(f, "textBox_rumuz", rumuz);
+                Dialogs.Set(f, "textBox_okuladi", "Okul");
+                Dialogs.Set(f, "textBox_birimadi", "Birim");
                 Dialogs.Get<NumericUpDown>(f, "numericUpDown_yil").Value = 2024;
                 Dialogs.Get<ComboBox>(f, "comboBox_donem").SelectedIndex = 1;
                 Dialogs.Set(f, "textBox_kapsam", "Hepsi");
                 Dialogs.Click(f, "button_tamam");
             };
-            Dialogs.Run(() =>
+            try
             {
-                foreach (var _ in new[] { 1, 2 })
+                main.Show();
+                Dialogs.Run(() =>
                 {
-                    var f = new FormTableCreateNew();
-                    if (f.ShowDialog() == DialogResult.OK) made.Add(f.Tablo);
-                }
-            }, f => fill(f, false, "ders"), f => fill(f, true, "sinav"));
+                    foreach (var _ in new[] { 1, 2 })
+                    {
+                        Dialogs.Call(main, "MenuFileNew");
+                        opened.Add(main.MdiChildren.OfType<FormTablo>().Single());
+                    }
+                },
+                f => fill(f, false, "ders"),
+                // The new table has no days or hours: FormTablo_Load opens Tablo Bilgileri.
+                f =>
+                {
+                    Hours(f).Rows.Add(null, "09:00", "09:50", true, false, "");
+                    Hours(f).Rows.Add(null, "10:00", "10:50", true, false, "");
+                    Dialogs.Click(f, "button_gunler");
+                },
+                f => Dialogs.Click(f, "button_tamam"),
+                f => Dialogs.Click(f, "button_tamam"),
+                f => fill(f, true, "sinav"),
+                // The unsaved lesson timetable is closed without saving.
+                f => f.DialogResult = DialogResult.No,
+                f =>
+                {
+                    Hours(f).Rows.Add(null, "09:00", "11:00", true, false, "");
+                    Dialogs.Click(f, "button_gunler");
+                },
+                f =>
+                {
+                    Dialogs.Get<DateTimePicker>(f, "dateTimePickerAddDate").Value = new DateTime(2025, 1, 6);
+                    Dialogs.Click(f, "button_gun_ekle");
+                    Dialogs.Click(f, "button_tamam");
+                },
+                f => Dialogs.Click(f, "button_tamam"));
 
-            Assert.Equal(new[] { true, false }, made.Select(t => t.DersTakvimi));
-            Assert.Equal(new[] { "ders", "sinav" }, made.Select(t => t.Rumuz));
-            Assert.All(made, t =>
+                Assert.Equal(new[] { true, false }, opened.Select(f => f.Tablo.DersTakvimi));
+                Assert.Equal(new[] { "ders", "sinav" }, opened.Select(f => f.Tablo.Rumuz));
+                Assert.All(opened, f => Assert.Equal(("Okul", "Birim", 2024, 1, "Hepsi", versiyon.Current),
+                                                     (f.Tablo.Okuladi, f.Tablo.Birimadi, f.Tablo.Yil, f.Tablo.Donem, f.Tablo.Kapsam, f.Tablo.Versiyon)));
+                Assert.Equal(new[] { "Pazartesi", "Salı", "Çarşamba", "Perşembe", "Cuma" }, opened[0].Tablo.Gunler.Select(g => g.Adi));
+                Assert.Equal(new[] { "06.01.2025" }, opened[1].Tablo.Gunler.Select(g => g.TarihText()));
+                Assert.Equal(("Okul", "Birim"), (ayarlar.Settings.SchoolName, ayarlar.Settings.Department));
+            }
+            finally
             {
-                Assert.Equal(("Okul", "Birim", 2024, 1, "Hepsi", versiyon.Current), (t.Okuladi, t.Birimadi, t.Yil, t.Donem, t.Kapsam, t.Versiyon));
-                // No days or hours yet: FormTablo_Load opens FormTableEdit for them.
-                Assert.Empty(t.Gunler);
-                Assert.Empty(t.Saatler);
-            });
+                foreach (FormTablo f in main.MdiChildren.OfType<FormTablo>()) f.SetDegisti(false);
+                main.Close();
+                main.Dispose();
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
+                if (Directory.Exists(config)) Directory.Delete(config, true);
+            }
         }
 
         [Fact]
@@ -193,6 +233,53 @@ namespace PelraVex.Tests
             {
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
                 if (Directory.Exists(config)) Directory.Delete(config, true);
+            }
+        }
+
+        [Fact]
+        public void SwitchingLessonExamModeRebuildsTheTabletsAndTheGridFollows()
+        {
+            tablo_t t = TestData.Tablo();
+            var tablo = new FormTablo(t, "");
+            tablo.Show();
+            SourceGrid.Grid grid = Dialogs.Get<SourceGrid.Grid>(tablo, "gridTable");
+            try
+            {
+                // Tablo Bilgileri: to an exam calendar with two dates.
+                Dialogs.Run(() => Dialogs.Call(tablo, "ToolStripMenuItem_bilgiler_Click"), f =>
+                {
+                    Dialogs.Get<RadioButton>(f, "radioButton_sinav").Checked = true;
+                    Dialogs.Click(f, "button_gunler");
+                }, f =>
+                {
+                    Dialogs.Get<DateTimePicker>(f, "dateTimePickerAddDate").Value = new DateTime(2024, 6, 3);
+                    Dialogs.Click(f, "button_gun_ekle");
+                    Dialogs.Click(f, "button_gun_ekle");
+                    Dialogs.Click(f, "button_tamam");
+                }, f => Dialogs.Click(f, "button_tamam"));
+
+                // One unplaced exam per class and course; a row per date and hour.
+                Assert.Equal(new[] { "BIL1 BIL101 True False", "ELK1 ELK101 True False" },
+                             t.Tabletler.Select(x => $"{t.Sinif(x.SinifIndex).Rumuz} {t.Ders(x.DersIndex).Kodu} {x.Sinav} {x.Atandi}"));
+                Assert.Equal(1 + 2 * 3, grid.RowsCount);
+
+                // And back to a lesson timetable: Monday to Friday, one tablet per hour again.
+                Dialogs.Run(() => Dialogs.Call(tablo, "ToolStripMenuItem_bilgiler_Click"), f =>
+                {
+                    Dialogs.Get<RadioButton>(f, "radioButton_ders").Checked = true;
+                    Dialogs.Click(f, "button_gunler");
+                }, f => Dialogs.Click(f, "button_tamam"), f => Dialogs.Click(f, "button_tamam"));
+
+                Assert.Equal(new[] { "BIL1 Teo", "BIL1 Teo", "BIL1 Uyg", "ELK1 Teo" },
+                             t.Tabletler.Select(x => $"{t.Sinif(x.SinifIndex).Rumuz} {x.TeoUyg}").OrderBy(x => x));
+                Assert.All(t.Tabletler, x => Assert.False(x.Sinav));
+                Assert.Equal(1 + 5 * 3, grid.RowsCount);
+            }
+            finally
+            {
+                tablo.SetDegisti(false);
+                tablo.Close();
+                tablo.Dispose();
             }
         }
 
