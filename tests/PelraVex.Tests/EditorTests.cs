@@ -180,7 +180,7 @@ namespace PelraVex.Tests
                 dl.Index = t.Dersler.Single(d => d.Kodu == "BIL103").Index;
                 Dialogs.Get<ListBox>(l, "listBox_siniflar").SelectedItem = bil1;
                 Dialogs.Call(l, "toolStripButton_Delete_Click");
-            }, Fill("button_yeni", ("textBox_kodu", "BIL102"), ("textBox_adi", "Veri Yapıları"), ("comboBox_zorsec", "Seçmeli"), ("numericUpDown_teo", 3), ("textBox_kredi", "3,5")),
+            }, Fill("button_yeni", ("textBox_kodu", "BIL102"), ("textBox_adi", "Veri Yapıları"), ("comboBox_zorsec", "Seçmeli"), ("numericUpDown_teo", 3)),
                Fill("button_tamam", ("textBox_kodu", "BIL103"), ("textBox_adi", "Algoritmalar"), ("numericUpDown_teo", 2)),
                // BIL101 gets a third theory hour: BIL1 gets a fourth tablet.
                Fill("button_tamam", ("numericUpDown_teo", 3)),
