@@ -91,34 +91,39 @@ namespace PelraVex.Tests
         [Fact]
         public void AutoPlaceRoomsUsesOnlyTickedRoomsWithinCapacity()
         {
-            // Room indexes differ from list positions, so a position stored as a room shows up.
-            var t = new tablo_t { SinavTakvimi = true };
-            gun_t.Seed = 0;
-            t.Gunler.Add(new gun_t(new System.DateTime(2024, 1, 8)));
-            t.Saatler.Add(new saat_t());
+            // Both exams at day 0 hour 0; the new rooms' indexes differ from their list positions,
+            // so a position stored as a room would show up.
+            tablo_t t = TestData.Tablo(true);
+            tablet_t bil = t.Tabletler[0], elk = t.Tabletler[1];
+            elk.Ata(bil.GunIndex, bil.SaatIndex);
             Room(t, 10, "A", 30);
             Room(t, 20, "B", 20);
             Room(t, 30, "C", 50);
             Room(t, 40, "D", 25);
-            var big = Exam(t, 45);
-            var small = Exam(t, 25);
 
-            using (var f = new FormAutoPlaceRooms { Rooms = t.Derslikler })
+            FormTablo f = Open(t);
+            try
             {
-                f.Show();
-                Call(f, "button_tumu_Click");
-                var items = ((ListView)Field(f, "listView")).Items.Cast<ListViewItem>();
-                items.Single(v => v.Text == "C").Checked = false;
-                Call(f, "button_basla_Click");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
+                using (WhenShown<FormAutoPlaceRooms>(d =>
+                {
+                    Call(d, "button_hicbiri_Click");
+                    foreach (ListViewItem v in ((ListView)Field(d, "listView")).Items)
+                        v.Checked = v.Text == "A" || v.Text == "B" || v.Text == "D";
+                    Call(d, "button_basla_Click");
+                }))
+                {
+                    Call(f, "toolStripMenuItemAutoPlaceRooms_Click");
+                }
             }
-            Assert.Equal(new[] { true, true, false, true }, t.Derslikler.Select(d => d.Selected));
+            finally
+            {
+                Close(f);
+            }
 
-            new AutoPlaceRooms(t).AutoPlaceStart();
-
-            // 45 students fit exactly into B + D; 25 then go into A, the one ticked room left.
-            Assert.Equal(new[] { 20, 40 }, big.DersliklerIndex.OrderBy(i => i));
-            Assert.Equal(new[] { 10 }, small.DersliklerIndex);
+            Assert.Equal(new[] { "A", "B", "D" }, t.Derslikler.Where(d => d.Selected).Select(d => d.Adi));
+            // 40 students fit best into B + D (45 seats); 25 then go into A, the one ticked room left.
+            Assert.Equal(new[] { 20, 40 }, bil.DersliklerIndex.OrderBy(i => i));
+            Assert.Equal(new[] { 10 }, elk.DersliklerIndex);
             Assert.Equal(new[] { 10, 20, 40 }, t.TabletDerslikleri.Select(td => td.DerslikIndex).OrderBy(i => i));
         }
 
