@@ -80,14 +80,6 @@ namespace PelraVex.Tests
             return d;
         }
 
-        static tablet_t Exam(tablo_t t, int mevcut)
-        {
-            var tb = new tablet_t { Sinav = true, Mevcut = mevcut };
-            tb.Ata(t.Gunler[0].Index, t.Saatler[0].Index);
-            t.Tabletler.Add(tb);
-            return tb;
-        }
-
         [Fact]
         public void AutoPlaceRoomsUsesOnlyTickedRoomsWithinCapacity()
         {
@@ -134,7 +126,9 @@ namespace PelraVex.Tests
             t.Gunler.Add(new gun_t(0));
             t.Saatler.Add(new saat_t());
             Room(t, 10, "A", 30).Selected = true;
-            var tb = Exam(t, 20);
+            var tb = new tablet_t { Mevcut = 20 };
+            tb.Ata(t.Gunler[0].Index, t.Saatler[0].Index);
+            t.Tabletler.Add(tb);
 
             new AutoPlaceRooms(t).AutoPlaceStart();
 
