@@ -41,7 +41,10 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     string dir = Path.Combine(Path.GetTempPath(), "Excel");
                     Directory.CreateDirectory(dir);
-                    ExcelFile.Write(wb, Path.Combine(dir, Path.GetFileNameWithoutExtension(wb.Name) + ".xlsx"));
+                    string path = Path.Combine(dir, Path.GetFileNameWithoutExtension(wb.Name) + ".xlsx");
+                    // A workbook opened from that very file is not written over it.
+                    if (path == wb.FullName) path = Path.Combine(dir, Path.GetFileNameWithoutExtension(wb.Name) + " (1).xlsx");
+                    ExcelFile.Write(wb, path);
                 }
         }
 
@@ -75,7 +78,7 @@ namespace Microsoft.Office.Interop.Excel
             object Origin = null, object Delimiter = null, object Editable = null, object Notify = null,
             object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
-            Workbook wb = new Workbook(app, Path.GetFileName(Filename));
+            Workbook wb = new Workbook(app, Path.GetFileName(Filename)) { FullName = Path.GetFullPath(Filename) };
             ExcelFile.Read(wb, Filename);
             if (wb.Sheets.Count == 0) wb.Sheets.Add().Name = ExcelFile.SheetName(Path.GetFileNameWithoutExtension(Filename));
             wb.ActiveSheet = wb.Sheets[1];
@@ -93,6 +96,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Workbook
     {
         private int sheetsCreated;
+        private string fullName;
 
         internal Workbook(Application app, string name)
         {
@@ -104,7 +108,7 @@ namespace Microsoft.Office.Interop.Excel
         public Application Application { get; }
         public string Name { get; private set; }
         /// <summary>The file last read or written, or the name while there is none.</summary>
-        public string FullName { get; private set; }
+        public string FullName { get => fullName ?? Name; internal set => fullName = value; }
         /// <summary>True once the program saved the workbook with SaveAs.</summary>
         public bool Saved { get; set; }
         public string Title { get; set; }
