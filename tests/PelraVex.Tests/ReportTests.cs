@@ -25,7 +25,7 @@ namespace PelraVex.Tests
         }
 
         /// <summary>The text the engine stand-in answers for the page on show, on one line.</summary>
-        static string Text(FormRapor f) =>
+        static string Text(Form f) =>
             Regex.Replace(Dialogs.Get<WebBrowser>(f, "webBrowser1").Document.Body.InnerText, @"\s+", " ");
 
         [Theory]
@@ -33,29 +33,33 @@ namespace PelraVex.Tests
         [InlineData(true)]
         public void EveryReportTypeShowsItsItemsData(bool sinav)
         {
-            tablo_t t = TestData.Tablo(sinav);
-            using (FormRapor f = Open(t))
+            using (var w = new TabloWindow(TestData.Tablo(sinav)))
             {
-                ComboBox kategori = Dialogs.Get<ComboBox>(f, "comboBox_kategori");
-                CheckedListBox liste = Dialogs.Get<CheckedListBox>(f, "checkedListBox_liste");
-                Assert.NotEmpty(kategori.Items);
-                for (int i = 0; i < kategori.Items.Count; i++)
+                tablo_t t = w.Tablo;
+                Dialogs.Run(() => w.Call("toolStripButtonReports_Click", w.Form, EventArgs.Empty), f =>
                 {
-                    kategori.SelectedIndex = i;
-                    Assert.True(Dialogs.Get<ToolStripButton>(f, "toolStripButton_html").Enabled);
-                    if (liste.Items.Count == 0)
+                    ComboBox kategori = Dialogs.Get<ComboBox>(f, "comboBox_kategori");
+                    CheckedListBox liste = Dialogs.Get<CheckedListBox>(f, "checkedListBox_liste");
+                    Assert.NotEmpty(kategori.Items);
+                    for (int i = 0; i < kategori.Items.Count; i++)
                     {
-                        // A report of the whole table: its title and some of the table's data.
-                        Assert.Contains(t.Tabloadi, Text(f));
-                        Assert.Contains(new[] { "Ayşe Yılmaz", "D1", "Pazartesi" }, s => Text(f).Contains(s));
+                        kategori.SelectedIndex = i;
+                        Assert.True(Dialogs.Get<ToolStripButton>(f, "toolStripButton_html").Enabled);
+                        if (liste.Items.Count == 0)
+                        {
+                            // A report of the whole table: its title and some of the table's data.
+                            Assert.Contains(t.Tabloadi, Text(f));
+                            Assert.Contains(new[] { "Ayşe Yılmaz", "D1", "Pazartesi" }, s => Text(f).Contains(s));
+                        }
+                        for (int j = 0; j < liste.Items.Count; j++)
+                        {
+                            liste.SelectedIndex = j;
+                            Assert.Contains(t.Tabloadi, Text(f));
+                            Assert.Contains(liste.Items[j].ToString(), Text(f));
+                        }
                     }
-                    for (int j = 0; j < liste.Items.Count; j++)
-                    {
-                        liste.SelectedIndex = j;
-                        Assert.Contains(t.Tabloadi, Text(f));
-                        Assert.Contains(liste.Items[j].ToString(), Text(f));
-                    }
-                }
+                    f.DialogResult = DialogResult.Cancel;
+                });
             }
         }
 
