@@ -13,6 +13,7 @@ namespace PelraVex.Tests
     /// </summary>
     public class ReportTests
     {
+        /// <summary>Opens the reports window after the set-up FormTablo does when it opens a table.</summary>
         static FormRapor Open(tablo_t t)
         {
             ayarlar.LoadSettings();
