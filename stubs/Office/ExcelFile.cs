@@ -93,15 +93,35 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>One row per tr; colspan and rowspan cells are merged as Excel's HTML import does.</summary>
+        /// <summary>
+        /// A table's rows of td/th cells; cells that stand outside a tr make a row of their own, as
+        /// a browser reads them.
+        /// </summary>
+        internal static List<List<HtmlAgilityPack.HtmlNode>> Rows(HtmlAgilityPack.HtmlNode table)
+        {
+            var rows = new List<List<HtmlAgilityPack.HtmlNode>>();
+            List<HtmlAgilityPack.HtmlNode> open = null;
+            void walk(HtmlAgilityPack.HtmlNode parent)
+            {
+                foreach (var n in parent.ChildNodes)
+                {
+                    if (n.Name == "tr") { open = null; rows.Add(n.ChildNodes.Where(c => c.Name == "td" || c.Name == "th").ToList()); }
+                    else if (n.Name == "td" || n.Name == "th") { if (open == null) rows.Add(open = new List<HtmlAgilityPack.HtmlNode>()); open.Add(n); }
+                    else if (n.Name == "tbody" || n.Name == "thead" || n.Name == "tfoot") { open = null; walk(n); }
+                }
+            }
+            walk(table);
+            return rows;
+        }
+
+        /// <summary>One row per table row; colspan and rowspan cells are merged as Excel's HTML import does.</summary>
         private static void ReadTable(Worksheet ws, HtmlAgilityPack.HtmlNode table, ref int row)
         {
             var taken = new HashSet<(int, int)>();
-            var rows = table.Descendants("tr").Where(tr => tr.Ancestors("table").First() == table).ToList();
-            foreach (var tr in rows)
+            foreach (var tr in Rows(table))
             {
                 int col = 1;
-                foreach (var td in tr.ChildNodes.Where(n => n.Name == "td" || n.Name == "th"))
+                foreach (var td in tr)
                 {
                     while (taken.Contains((row, col))) col++;
                     int colspan = Math.Max(1, td.GetAttributeValue("colspan", 1)), rowspan = Math.Max(1, td.GetAttributeValue("rowspan", 1));

@@ -228,7 +228,7 @@ namespace Microsoft.Office.Interop.Word
             // Columns still covered by a rowspan from a row above: column → (rows left, columns spanned).
             var covered = new Dictionary<int, (int, int)>();
             int columns = 0;
-            foreach (var tr in table.Descendants("tr").Where(tr => tr.Ancestors("table").First() == table))
+            foreach (var tr in Microsoft.Office.Interop.Excel.ExcelFile.Rows(table))
             {
                 var row = new W.TableRow();
                 int col = 0;
@@ -243,7 +243,7 @@ namespace Microsoft.Office.Interop.Word
                         col += c.Item2;
                     }
                 }
-                foreach (var td in tr.ChildNodes.Where(n => n.Name == "td" || n.Name == "th"))
+                foreach (var td in tr)
                 {
                     Cover();
                     int colspan = Math.Max(1, td.GetAttributeValue("colspan", 1)), rowspan = Math.Max(1, td.GetAttributeValue("rowspan", 1));
