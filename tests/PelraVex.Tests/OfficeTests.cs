@@ -25,16 +25,22 @@ namespace PelraVex.Tests
 
         static readonly string Shown = Path.Combine(Path.GetTempPath(), "Excel");
 
-        /// <summary>The workbook last shown to the user.</summary>
-        static string LastShown() =>
-            new DirectoryInfo(Shown).GetFiles("*.xlsx").OrderBy(f => f.LastWriteTimeUtc).Last().FullName;
+        /// <summary>Runs action; returns the workbook it showed to the user (the file it wrote last).</summary>
+        static string Showing(Action action)
+        {
+            Directory.CreateDirectory(Shown);
+            var before = new DirectoryInfo(Shown).GetFiles("*.xlsx").ToDictionary(f => f.FullName, f => f.LastWriteTimeUtc);
+            action();
+            return new DirectoryInfo(Shown).GetFiles("*.xlsx")
+                .Where(f => !before.TryGetValue(f.FullName, out DateTime t) || t != f.LastWriteTimeUtc)
+                .OrderBy(f => f.LastWriteTimeUtc).Last().FullName;
+        }
 
         static string Export(Form list, string handler)
         {
             list.Show();
-            try { Dialogs.Call(list, handler); }
+            try { return Showing(() => Dialogs.Call(list, handler)); }
             finally { list.Close(); list.Dispose(); }
-            return LastShown();
         }
 
         /// <summary>Clicks Open or Save in a file dialog (Mono's own dialog form).</summary>
@@ -129,12 +135,13 @@ namespace PelraVex.Tests
             wb.Sheets[1].Range["B2"].Value = "bir";
             wb.SaveAs(file);
 
-            string message = Import(new FormSiniflarList(to, -1), "toolStripMenuItemExcelImport_Click", file);
+            string message = null;
+            string shown = Showing(() => message = Import(new FormSiniflarList(to, -1), "toolStripMenuItemExcelImport_Click", file));
 
             Assert.Equal("1/2 kayıt eklendi.\r\n1 adet eksik/hatalı bilgisi olan kayıt eklenmedi.", message);
             Assert.Equal(new[] { "ELK1" }, to.Siniflar.Select(s => s.Rumuz));
             // The workbook left open for the user: B2 pink, the good row lime.
-            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(LastShown(), false))
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(shown, false))
             {
                 WorkbookPart part = doc.WorkbookPart;
                 var cells = part.WorksheetParts.Single().Worksheet.Descendants<X.Cell>().ToDictionary(c => c.CellReference.Value);
@@ -151,8 +158,8 @@ namespace PelraVex.Tests
         {
             using (var w = new TabloWindow(TestData.Tablo()))
             {
-                w.Call("ToolStripMenuItemExportToExcel_Click", null, EventArgs.Empty);
-                Excel.Workbook wb = new Excel.Application().Workbooks.Open(LastShown());
+                string file = Showing(() => w.Call("ToolStripMenuItemExportToExcel_Click", null, EventArgs.Empty));
+                Excel.Workbook wb = new Excel.Application().Workbooks.Open(file);
                 var sheets = Enumerable.Range(1, wb.Sheets.Count).Select(i => wb.Sheets[i]).ToList();
                 Assert.Equal(new[] { "Bölümler", "Sınıflar", "Öğretim Elemanları", "Dersler", "Derslikler" }, sheets.Select(s => s.Name));
                 tablo_t t = w.Tablo;
