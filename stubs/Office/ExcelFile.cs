@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
@@ -63,7 +64,7 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        private static readonly string[] Blocks = { "h1", "h2", "h3", "h4", "h5", "h6", "p", "li", "caption", "title" };
+        private static readonly string[] Blocks = { "h1", "h2", "h3", "h4", "h5", "h6", "p", "li", "caption", "div", "ul", "ol", "center", "br" };
 
         private static void ReadHtml(Workbook wb, string path)
         {
@@ -72,25 +73,41 @@ namespace Microsoft.Office.Interop.Excel
             Worksheet ws = wb.Sheets.Add();
             ws.Name = SheetName(Path.GetFileNameWithoutExtension(path));
             int row = 1;
-            var body = html.DocumentNode.SelectSingleNode("//body") ?? html.DocumentNode;
-            ReadNode(ws, body, ref row);
+            var line = new StringBuilder();
+            ReadNode(ws, html.DocumentNode.SelectSingleNode("//body") ?? html.DocumentNode, ref row, line);
+            Flush(ws, ref row, line);
         }
 
-        private static string TextOf(HtmlAgilityPack.HtmlNode node) =>
-            Regex.Replace(HtmlAgilityPack.HtmlEntity.DeEntitize(node.InnerText), @"\s+", " ").Trim();
+        private static string TextOf(HtmlAgilityPack.HtmlNode node) => TextOf(node.InnerText);
 
-        private static void ReadNode(Worksheet ws, HtmlAgilityPack.HtmlNode node, ref int row)
+        private static string TextOf(string html) => Regex.Replace(HtmlAgilityPack.HtmlEntity.DeEntitize(html), @"\s+", " ").Trim();
+
+        /// <summary>Text outside tables: each block (heading, paragraph, a line of inline text) becomes a row.</summary>
+        private static void ReadNode(Worksheet ws, HtmlAgilityPack.HtmlNode node, ref int row, StringBuilder line)
         {
             foreach (var child in node.ChildNodes)
             {
-                if (child.Name == "table") ReadTable(ws, child, ref row);
-                else if (Blocks.Contains(child.Name) || (child.NodeType == HtmlAgilityPack.HtmlNodeType.Text && node.Name == "body"))
+                if (child.Name == "script" || child.Name == "style" || child.Name == "head" || child.NodeType == HtmlAgilityPack.HtmlNodeType.Comment) continue;
+                if (child.Name == "table")
                 {
-                    string text = TextOf(child);
-                    if (text.Length > 0) ws.Cells[row++, 1].Value2 = text;
+                    Flush(ws, ref row, line);
+                    ReadTable(ws, child, ref row);
                 }
-                else if (child.Name != "script" && child.Name != "style" && child.Name != "head") ReadNode(ws, child, ref row);
+                else if (Blocks.Contains(child.Name) || child.Descendants("table").Any())
+                {
+                    Flush(ws, ref row, line);
+                    ReadNode(ws, child, ref row, line);
+                    Flush(ws, ref row, line);
+                }
+                else line.Append(child.InnerText);
             }
+        }
+
+        private static void Flush(Worksheet ws, ref int row, StringBuilder line)
+        {
+            string text = TextOf(line.ToString());
+            line.Clear();
+            if (text.Length > 0) ws.Cells[row++, 1].Value2 = text;
         }
 
         /// <summary>

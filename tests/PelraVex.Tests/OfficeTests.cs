@@ -170,36 +170,102 @@ namespace PelraVex.Tests
             }
         }
 
-        [Fact]
-        public void ReportExportToWord_WritesTheShownReportToADocx()
+        static string[] HeaderRow(string file)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "pelravex-word-" + Guid.NewGuid().ToString("N"));
+            Excel.Worksheet ws = new Excel.Application().Workbooks.Open(file).ActiveSheet;
+            return Enumerable.Range(1, ws.UsedRange.Columns.Count).Select(c => (string)ws.Cells[1, c].Text).ToArray();
+        }
+
+        [Theory]
+        [InlineData(typeof(FormBolumlerList), "toolStripMenuItemExcelTemplate_Click", "toolStripMenuItemExportExcel_Click")]
+        [InlineData(typeof(FormSiniflarList), "toolStripMenuItemExcelTemplate_Click", "toolStripMenuItemExcelExport_Click")]
+        [InlineData(typeof(FormLecturerList), "toolStripMenuItemExcelTemplate_Click", "toolStripMenuItemExcelExport_Click")]
+        [InlineData(typeof(FormDerslerList), "toolStripMenuItemExcelTemplate_Click", "toolStripMenuItemExcelExport_Click")]
+        public void ListTemplate_ShowsAnEmptySheetWithTheColumnsOfTheExport(Type list, string template, string export)
+        {
+            tablo_t t = TestData.Tablo();
+            string empty = Export((Form)Activator.CreateInstance(list, t, -1), template);
+            string full = Export((Form)Activator.CreateInstance(list, t, -1), export);
+            Assert.Equal(HeaderRow(full), HeaderRow(empty));
+            Assert.Equal(1, new Excel.Application().Workbooks.Open(empty).ActiveSheet.UsedRange.Rows.Count);
+        }
+
+        [Fact]
+        public void ProgrammeTableExport_ShowsDaysHoursClassesAndLessons()
+        {
+            using (var w = new TabloWindow(TestData.Tablo()))
+            {
+                string file = Showing(() => w.Call("ToolStripMenuItemExportProgram_Click", null, EventArgs.Empty));
+                Excel.Workbook wb = new Excel.Application().Workbooks.Open(file);
+                Assert.Equal(1, wb.Sheets.Count);
+                Excel.Worksheet ws = wb.Sheets["Program"];
+                Assert.Equal("Test Ders Programı", ws.Range["A1"].Text);
+                Assert.Equal(new[] { "Bilgisayar 1. Sınıf", "Elektrik 1. Sınıf" }, new[] { ws.Range["C2"].Text, ws.Range["D2"].Text });
+                Assert.Equal("Pazartesi", ws.Range["A3"].Text);
+                Assert.Contains("BIL101", ws.Range["C3"].Text);
+                Assert.Equal(11, ws.UsedRange.Rows.Count);
+            }
+        }
+
+        /// <summary>The reports window after the set-up FormTablo does before it opens it, showing the first report type.</summary>
+        static FormRapor OpenReports(string folder)
+        {
             Directory.CreateDirectory(folder);
             ayarlar.Settings.ReportFolder = folder;
             utils.CheckOfficeInstallations();
-            // The set-up FormTablo does before it opens the reports window.
             tablo_t t = TestData.Tablo();
             reports.CreateReports(TABLE_TYPE.COURSE_TABLE);
             rapor.SetTablo(t);
             rapor.SetStyle(utils.LoadCSSFile());
             var f = new FormRapor(t);
             f.Show();
-            try
+            Dialogs.Get<ComboBox>(f, "comboBox_kategori").SelectedIndex = 0;
+            return f;
+        }
+
+        /// <summary>The text of the report on show, without white space.</summary>
+        static string ReportText(FormRapor f)
+        {
+            var html = new HtmlAgilityPack.HtmlDocument();
+            html.LoadHtml(Dialogs.Get<WebBrowser>(f, "webBrowser1").DocumentText);
+            return Regex.Replace(HtmlAgilityPack.HtmlEntity.DeEntitize(html.DocumentNode.SelectSingleNode("//body").InnerText), @"\s", "");
+        }
+
+        [Fact]
+        public void ReportExportToExcel_SavesTheShownReportsCells()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pelravex-excel-" + Guid.NewGuid().ToString("N"));
+            using (FormRapor f = OpenReports(folder))
             {
-                Dialogs.Get<ComboBox>(f, "comboBox_kategori").SelectedIndex = 0;
+                ToolStripButton excel = Dialogs.Get<ToolStripButton>(f, "toolStripButton_excel");
+                Assert.True(excel.Enabled);
+                string text = ReportText(f);
+                Dialogs.Run(() => excel.PerformClick(), Accept);
+
+                Excel.Worksheet ws = new Excel.Application().Workbooks.Open(Directory.GetFiles(folder, "*.xlsx").Single()).ActiveSheet;
+                Excel.Range used = ws.UsedRange;
+                string cells = string.Concat(Enumerable.Range(1, used.Rows.Count).SelectMany(r => Enumerable.Range(1, used.Columns.Count).Select(c => (string)used[r, c].Text)));
+                Assert.Equal(text, Regex.Replace(cells, @"\s", ""));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void ReportExportToWord_WritesTheShownReportToADocx()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pelravex-word-" + Guid.NewGuid().ToString("N"));
+            using (FormRapor f = OpenReports(folder))
+            {
                 ToolStripButton word = Dialogs.Get<ToolStripButton>(f, "toolStripButton_word");
                 Assert.True(word.Enabled);
-                var html = new HtmlAgilityPack.HtmlDocument();
-                html.LoadHtml(Dialogs.Get<WebBrowser>(f, "webBrowser1").DocumentText);
-                string text = HtmlAgilityPack.HtmlEntity.DeEntitize(html.DocumentNode.SelectSingleNode("//body").InnerText);
+                string text = ReportText(f);
                 Dialogs.Run(() => word.PerformClick(), Accept);
 
                 // The document holds the report's text, table cells included.
-                string file = Directory.GetFiles(folder, "*.docx").Single();
-                using (WordprocessingDocument doc = WordprocessingDocument.Open(file, false))
-                    Assert.Equal(Regex.Replace(text, @"\s", ""), Regex.Replace(doc.MainDocumentPart.Document.Body.InnerText, @"\s", ""));
+                using (WordprocessingDocument doc = WordprocessingDocument.Open(Directory.GetFiles(folder, "*.docx").Single(), false))
+                    Assert.Equal(text, Regex.Replace(doc.MainDocumentPart.Document.Body.InnerText, @"\s", ""));
+                f.Close();
             }
-            finally { f.Close(); f.Dispose(); }
         }
     }
 }
