@@ -250,6 +250,46 @@ namespace PelraVex.Tests
             }
         }
 
+        /// <summary>Exports both lecturers' weekly programmes into one file through handler (the export dialog answered with OK).</summary>
+        static string ExportTwoIntoOne(string handler, string ext)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pelravex-one-" + Guid.NewGuid().ToString("N"));
+            using (FormRapor f = OpenReports(folder))
+            {
+                ayarlar.Settings.ReportSingleDocument = true;
+                ayarlar.Settings.ReportDiscretePages = true;
+                ayarlar.Settings.ReportOpenFileOrFolder = false;
+                Dialogs.Get<ComboBox>(f, "comboBox_kategori").SelectedIndex = 1; // Öğr.Elm. Haftalık Program
+                CheckedListBox liste = Dialogs.Get<CheckedListBox>(f, "checkedListBox_liste");
+                liste.SetItemChecked(0, true);
+                liste.SetItemChecked(1, true);
+                Dialogs.Run(() => Dialogs.Call(f, handler), d => d.DialogResult = DialogResult.OK, Accept);
+                f.Close();
+            }
+            return Directory.GetFiles(folder, "*." + ext).Single();
+        }
+
+        [Fact]
+        public void ReportsExportToOneWorkbook_OneSheetEach()
+        {
+            Excel.Workbook wb = new Excel.Application().Workbooks.Open(ExportTwoIntoOne("toolStripButtonEXCEL_Click", "xlsx"));
+            Assert.Equal(new[] { "Ayşe Yılmaz", "Mehmet Kaya" }, new[] { wb.Sheets[1].Name, wb.Sheets[2].Name });
+            Assert.Equal(2, wb.Sheets.Count);
+        }
+
+        [Fact]
+        public void ReportsExportToOneWordDocument_EachAfterAPageBreak()
+        {
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(ExportTwoIntoOne("toolStripButtonWORD_Click", "docx"), false))
+            {
+                var body = doc.MainDocumentPart.Document.Body;
+                string text = body.InnerText;
+                Assert.True(text.IndexOf("Dr. Ayşe Yılmaz") < text.IndexOf("Prof. Dr. Mehmet Kaya"));
+                Assert.Single(body.Descendants<DocumentFormat.OpenXml.Wordprocessing.Break>(),
+                              b => b.Type?.Value == DocumentFormat.OpenXml.Wordprocessing.BreakValues.Page);
+            }
+        }
+
         [Fact]
         public void ReportExportToWord_WritesTheShownReportToADocx()
         {
