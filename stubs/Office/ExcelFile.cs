@@ -60,6 +60,8 @@ namespace Microsoft.Office.Interop.Excel
                         else v = cell.CellValue.Text;
                         ws.Range[cell.CellReference.Value].Value2 = v;
                     }
+                    foreach (X.Comment note in wsp.WorksheetCommentsPart?.Comments.CommentList.Elements<X.Comment>() ?? Enumerable.Empty<X.Comment>())
+                        ws.Range[note.Reference.Value].NoteText(note.CommentText.InnerText);
                 }
             }
         }
@@ -174,6 +176,7 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     var wsp = wbp.AddNewPart<WorksheetPart>();
                     wsp.Worksheet = WriteSheet(ws, styles);
+                    WriteNotes(ws, wsp);
                     string name = SheetName(ws.Name);
                     for (int n = 2; !names.Add(name); n++) name = SheetName(ws.Name.Substring(0, Math.Min(ws.Name.Length, 27)) + " (" + n + ")");
                     sheets.Append(new X.Sheet { Id = wbp.GetIdOfPart(wsp), SheetId = id, Name = name });
@@ -242,6 +245,32 @@ namespace Microsoft.Office.Interop.Excel
             result.Append(new X.PageMargins { Left = ps.LeftMargin / 72, Right = ps.RightMargin / 72, Top = ps.TopMargin / 72, Bottom = ps.BottomMargin / 72, Header = 0.3, Footer = 0.3 });
             result.Append(new X.PageSetup { PaperSize = (uint)ps.PaperSize });
             return result;
+        }
+
+        /// <summary>Cell notes as Excel keeps them: a comments part, and a VML drawing that shows each note.</summary>
+        private static void WriteNotes(Worksheet ws, WorksheetPart wsp)
+        {
+            var notes = ws.Cells_.Where(p => p.Value.Note != null).OrderBy(p => p.Key).ToList();
+            if (notes.Count == 0) return;
+            wsp.AddNewPart<WorksheetCommentsPart>().Comments = new X.Comments(
+                new X.Authors(new X.Author("Excel")),
+                new X.CommentList(notes.Select(p => new X.Comment(new X.CommentText(new X.Run(new X.Text(p.Value.Note) { Space = SpaceProcessingModeValues.Preserve })))
+                    { Reference = ColumnName(p.Key.Item2) + p.Key.Item1, AuthorId = 0 })));
+            var vml = new StringBuilder("<xml xmlns:v=\"urn:schemas-microsoft-com:vml\" xmlns:o=\"urn:schemas-microsoft-com:office:office\" xmlns:x=\"urn:schemas-microsoft-com:office:excel\">"
+                + "<o:shapelayout v:ext=\"edit\"><o:idmap v:ext=\"edit\" data=\"1\"/></o:shapelayout>"
+                + "<v:shapetype id=\"_x0000_t202\" coordsize=\"21600,21600\" o:spt=\"202\" path=\"m,l,21600r21600,l21600,xe\"><v:stroke joinstyle=\"miter\"/><v:path gradientshapeok=\"t\" o:connecttype=\"rect\"/></v:shapetype>");
+            int id = 1025;
+            foreach (var p in notes)
+            {
+                int r = p.Key.Item1 - 1, c = p.Key.Item2 - 1;
+                vml.Append($"<v:shape id=\"_x0000_s{id++}\" type=\"#_x0000_t202\" style=\"position:absolute;margin-left:60pt;margin-top:2pt;width:108pt;height:60pt;z-index:1;visibility:hidden\" fillcolor=\"#ffffe1\" o:insetmode=\"auto\">"
+                    + "<v:fill color2=\"#ffffe1\"/><v:shadow on=\"t\" color=\"black\" obscured=\"t\"/><v:path o:connecttype=\"none\"/><v:textbox style=\"mso-direction-alt:auto\"><div style=\"text-align:left\"></div></v:textbox>"
+                    + $"<x:ClientData ObjectType=\"Note\"><x:MoveWithCells/><x:SizeWithCells/><x:Anchor>{c + 1}, 15, {Math.Max(r - 1, 0)}, 2, {c + 3}, 15, {r + 3}, 16</x:Anchor><x:AutoFill>False</x:AutoFill><x:Row>{r}</x:Row><x:Column>{c}</x:Column></x:ClientData></v:shape>");
+            }
+            vml.Append("</xml>");
+            VmlDrawingPart drawing = wsp.AddNewPart<VmlDrawingPart>();
+            using (var w = new StreamWriter(drawing.GetStream(FileMode.Create))) w.Write(vml.ToString());
+            wsp.Worksheet.Append(new X.LegacyDrawing { Id = wsp.GetIdOfPart(drawing) });
         }
 
         /// <summary>The workbook's cell formats, one per distinct set of font, fill, border and alignment.</summary>

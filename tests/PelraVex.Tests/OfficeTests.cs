@@ -140,7 +140,7 @@ namespace PelraVex.Tests
 
             Assert.Equal("1/2 kayıt eklendi.\r\n1 adet eksik/hatalı bilgisi olan kayıt eklenmedi.", message);
             Assert.Equal(new[] { "ELK1" }, to.Siniflar.Select(s => s.Rumuz));
-            // The workbook left open for the user: B2 pink, the good row lime.
+            // The workbook left open for the user: B2 pink with a note, the good row lime.
             using (SpreadsheetDocument doc = SpreadsheetDocument.Open(shown, false))
             {
                 WorkbookPart part = doc.WorkbookPart;
@@ -150,6 +150,8 @@ namespace PelraVex.Tests
                 string fill(string cell) => fills[(int)formats[(int)cells[cell].StyleIndex.Value].FillId.Value].PatternFill.ForegroundColor?.Rgb;
                 Assert.Equal("FFFFC0CB", fill("B2"));
                 Assert.Equal("FF00FF00", fill("A3"));
+                X.Comment note = part.WorksheetParts.Single().WorksheetCommentsPart.Comments.CommentList.Elements<X.Comment>().Single();
+                Assert.Equal(("B2", "Yıl sıfırdan büyük tamsayı olmalı"), (note.Reference.Value, note.CommentText.InnerText));
             }
         }
 
