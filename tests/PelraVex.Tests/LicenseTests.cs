@@ -27,9 +27,9 @@ namespace PelraVex.Tests
 
         /// <summary>
         /// Runs the action while a timer answers each message box it shows with the button whose
-        /// text starts with one of the answers (or closes it); returns the texts of the boxes.
+        /// text starts with one of the answers (or closes it); returns the captions of the boxes.
         /// </summary>
-        static string[] AnsweringMessageBoxes(Action action, params string[] answers)
+        internal static string[] AnsweringMessageBoxes(Action action, params string[] answers)
         {
             var texts = new System.Collections.Generic.List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -38,7 +38,7 @@ namespace PelraVex.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                     {
-                        texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        texts.Add(f.Text);
                         Button b = f.Controls.OfType<Button>().FirstOrDefault(x => answers.Any(a => x.Text.TrimStart('&').StartsWith(a)));
                         if (b != null) b.PerformClick(); else f.Close();
                     }
@@ -95,7 +95,7 @@ namespace PelraVex.Tests
                 f.Show();
                 Field<TextBox>(f, "textBoxLicenseCode").Text = "WRONG-CODE";
                 string[] boxes = AnsweringMessageBoxes(() => Call(f, "buttonOK_Click"), "OK", "Tamam");
-                Assert.Single(boxes);
+                Assert.Equal("Lisans Kodu Geçersiz", Assert.Single(boxes));
                 Assert.NotEqual(DialogResult.OK, f.DialogResult);
                 Assert.Equal("", ayarlar.Settings.LicenseKey);
                 Assert.Equal(LicenseType.ANONYMOUS_FREE, lisans.License.LicenseType);

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PelraVex;
@@ -55,8 +56,39 @@ namespace PelraVex.Tests
             finally { File.Delete(file); }
         }
 
+        static FormMain Start()
+        {
+            var m = new FormMain("");
+            m.Show();
+            Application.DoEvents();
+            return m;
+        }
+
         [Fact]
-        public void AFileOfANewerFormatIsSeenAsNewer()
+        public void SaveAsThenOpenInTheMainWindowKeepsTheTable()
+        {
+            string file = TempFile();
+            try
+            {
+                using (FormMain m = Start())
+                {
+                    m.OpenTableFile(TestData.Tablo(true), "");
+                    FormTablo f = m.MdiChildren.OfType<FormTablo>().Single();
+                    f.Save(file);
+
+                    m.OpenTableFile(null, file);
+                    FormTablo g = m.MdiChildren.OfType<FormTablo>().Single();
+                    Assert.NotSame(f, g);
+                    Assert.Equal(file, g.Filename);
+                    Assert.Equal(Fields(TestData.Tablo(true)).ToString(), Fields(g.Tablo).ToString());
+                    m.Close();
+                }
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void TheMainWindowRefusesAFileOfANewerFormat()
         {
             string file = TempFile();
             try
@@ -66,11 +98,15 @@ namespace PelraVex.Tests
                 string xml = Encoding.UTF8.GetString(utils.DeCompress(utils.LoadFromFile(file)).ToArray()).TrimEnd('\0');
                 xml = xml.Replace("<tablo_versiyon>" + versiyon.Current + "</tablo_versiyon>", "<tablo_versiyon>1.10</tablo_versiyon>");
                 utils.SaveToFile(file, utils.Compress(new MemoryStream(Encoding.UTF8.GetBytes(xml))));
+                Assert.Equal("1.10", utils.LoadTablo(file).Versiyon);
 
-                tablo_t r = utils.LoadTablo(file);
-                Assert.Equal("1.10", r.Versiyon);
-                // FormMain.OpenTableFile refuses it with this check.
-                Assert.True(versiyon.IsFirstNewerThanSecond(r.Versiyon, versiyon.Current));
+                using (FormMain m = Start())
+                {
+                    string[] boxes = LicenseTests.AnsweringMessageBoxes(() => m.OpenTableFile(null, file), "OK", "Tamam");
+                    Assert.Equal("Dosya Sürüm Uyumsuzluğu", Assert.Single(boxes));
+                    Assert.Empty(m.MdiChildren.OfType<FormTablo>());
+                    m.Close();
+                }
             }
             finally { File.Delete(file); }
         }
