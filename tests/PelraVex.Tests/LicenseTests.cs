@@ -50,15 +50,28 @@ namespace PelraVex.Tests
         }
 
         [Fact]
-        public void AStartWithoutAKeyGivesTheAnonymousFreeLicence()
+        public void AStartWithAStoredKeyThatDoesNotDecodeGivesTheAnonymousFreeLicence()
         {
-            // FormMain_Load: an empty key does not decode, so the free licence is registered.
-            if (!lisans.DecodeLicenseCode(""))
-                lisans.RegisterToAnonymousFree();
-            Assert.Equal(LicenseType.ANONYMOUS_FREE, lisans.License.LicenseType);
-            Assert.True(lisans.IsValid());
-            Assert.False(lisans.License.Rooms);
-            Assert.Equal(lisans.InvalidDateTime, lisans.License.ExamsTimeLimit);
+            ayarlar.Settings.LicenseKey = "damaged-key";
+            ayarlar.SaveSettings();
+            try
+            {
+                using (var m = new FormMain(""))
+                {
+                    m.Show();
+                    Application.DoEvents();
+                    Assert.Equal("damaged-key", ayarlar.Settings.LicenseKey);
+                    Assert.Equal(LicenseType.ANONYMOUS_FREE, lisans.License.LicenseType);
+                    Assert.True(lisans.IsValid());
+                    Assert.Equal(lisans.InvalidDateTime, lisans.License.ExamsTimeLimit);
+                    m.Close();
+                }
+            }
+            finally
+            {
+                ayarlar.Settings.LicenseKey = "";
+                ayarlar.SaveSettings();
+            }
         }
 
         [Fact]
