@@ -28,11 +28,12 @@ namespace Microsoft.Office.Interop.Excel
             return s;
         }
 
-        /// <summary>An .xlsx (a zip, "PK") or else an HTML page, whose tables and text become rows of one sheet.</summary>
+        /// <summary>An .xlsx (a zip, "PK") or else an HTML page, whose tables and text become rows of one sheet; not .xls.</summary>
         internal static void Read(Workbook wb, string path)
         {
             byte[] head = new byte[2];
             using (FileStream f = File.OpenRead(path)) f.Read(head, 0, 2);
+            if (head[0] == 0xD0 && head[1] == 0xCF) throw new NotSupportedException("The Excel 97-2003 format (.xls) is not read here: save the file as .xlsx.");
             if (head[0] == 'P' && head[1] == 'K') ReadXlsx(wb, path);
             else ReadHtml(wb, path);
         }
@@ -193,7 +194,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             var result = new X.Worksheet();
             // Cells with a value or note, and every cell of a bounded area given a format.
-            var cells = new HashSet<(int, int)>(ws.Cells_.Where(p => p.Value.Value != null || p.Value.Note != null).Select(p => p.Key));
+            var cells = new HashSet<(int, int)>(ws.CellData.Where(p => p.Value.Value != null || p.Value.Note != null).Select(p => p.Key));
             foreach (Worksheet.Rule rule in ws.Rules)
                 if ((long)(rule.R2 - rule.R1 + 1) * (rule.C2 - rule.C1 + 1) <= 100000)
                     for (int r = rule.R1; r <= rule.R2; r++)
@@ -250,7 +251,7 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Cell notes as Excel keeps them: a comments part, and a VML drawing that shows each note.</summary>
         private static void WriteNotes(Worksheet ws, WorksheetPart wsp)
         {
-            var notes = ws.Cells_.Where(p => p.Value.Note != null).OrderBy(p => p.Key).ToList();
+            var notes = ws.CellData.Where(p => p.Value.Note != null).OrderBy(p => p.Key).ToList();
             if (notes.Count == 0) return;
             wsp.AddNewPart<WorksheetCommentsPart>().Comments = new X.Comments(
                 new X.Authors(new X.Author("Excel")),

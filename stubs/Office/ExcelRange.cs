@@ -73,7 +73,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             if (!Bounded)
             {
-                foreach (var key in Sheet.Cells_.Keys.Where(k => k.Item1 >= R1 && k.Item1 <= R2 && k.Item2 >= C1 && k.Item2 <= C2).ToList())
+                foreach (var key in Sheet.CellData.Keys.Where(k => k.Item1 >= R1 && k.Item1 <= R2 && k.Item2 >= C1 && k.Item2 <= C2).ToList())
                     action(key.Item1, key.Item2);
                 return;
             }
@@ -167,7 +167,7 @@ namespace Microsoft.Office.Interop.Excel
         public object RowHeight
         {
             get => Sheet.RowHeights.TryGetValue(R1, out double h) ? h : 15.0;
-            set { if (Bounded || C1 == 1) for (int r = R1; r <= R2; r++) Sheet.RowHeights[r] = Convert.ToDouble(value); }
+            set { if (R2 - R1 < 100000) for (int r = R1; r <= R2; r++) Sheet.RowHeights[r] = Convert.ToDouble(value); }
         }
 
         /// <summary>Columns get the width of their longest text, rows lose any set height.</summary>
@@ -178,7 +178,7 @@ namespace Microsoft.Office.Interop.Excel
                 foreach (int r in Sheet.RowHeights.Keys.Where(r => r >= R1 && r <= R2).ToList()) Sheet.RowHeights.Remove(r);
                 return;
             }
-            foreach (var group in Sheet.Cells_.Where(p => p.Key.Item2 >= C1 && p.Key.Item2 <= C2 && p.Key.Item1 >= R1 && p.Key.Item1 <= R2 && p.Value.Value != null)
+            foreach (var group in Sheet.CellData.Where(p => p.Key.Item2 >= C1 && p.Key.Item2 <= C2 && p.Key.Item1 >= R1 && p.Key.Item1 <= R2 && p.Value.Value != null)
                                               .GroupBy(p => p.Key.Item2))
             {
                 int longest = group.Max(p => new Range(Sheet, p.Key.Item1, p.Key.Item2, p.Key.Item1, p.Key.Item2, 'A').Text

@@ -31,7 +31,7 @@ namespace Microsoft.Office.Interop.Excel
             public bool InCellDropdown = true, IgnoreBlank = true, ShowError = true;
         }
 
-        internal Dictionary<(int, int), Cell> Cells_ = new Dictionary<(int, int), Cell>();
+        internal Dictionary<(int, int), Cell> CellData = new Dictionary<(int, int), Cell>();
         internal List<Rule> Rules = new List<Rule>();
         internal List<ListRule> Lists = new List<ListRule>();
         internal List<(int, int, int, int)> Merges = new List<(int, int, int, int)>();
@@ -76,7 +76,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             get
             {
-                var used = Cells_.Where(p => p.Value.Value != null || p.Value.Note != null).Select(p => p.Key).ToList();
+                var used = CellData.Where(p => p.Value.Value != null || p.Value.Note != null).Select(p => p.Key).ToList();
                 if (used.Count == 0) return new Range(this, 1, 1, 1, 1, 'A');
                 return new Range(this, used.Min(k => k.Item1), used.Min(k => k.Item2), used.Max(k => k.Item1), used.Max(k => k.Item2), 'A');
             }
@@ -84,7 +84,7 @@ namespace Microsoft.Office.Interop.Excel
 
         internal Cell GetCell(int r, int c, bool create)
         {
-            if (!Cells_.TryGetValue((r, c), out Cell cell) && create) Cells_[(r, c)] = cell = new Cell();
+            if (!CellData.TryGetValue((r, c), out Cell cell) && create) CellData[(r, c)] = cell = new Cell();
             return cell;
         }
 
@@ -116,7 +116,7 @@ namespace Microsoft.Office.Interop.Excel
             Worksheet target = (Before ?? After) as Worksheet ?? this;
             Worksheet copy = (Worksheet)MemberwiseClone();
             copy.Parent = target.Parent;
-            copy.Cells_ = Cells_.ToDictionary(p => p.Key, p => new Cell { Value = p.Value.Value, Note = p.Value.Note });
+            copy.CellData = CellData.ToDictionary(p => p.Key, p => new Cell { Value = p.Value.Value, Note = p.Value.Note });
             copy.Rules = new List<Rule>(Rules);
             copy.Lists = new List<ListRule>(Lists);
             copy.Merges = new List<(int, int, int, int)>(Merges);

@@ -1,6 +1,5 @@
 // Stand-in for Microsoft Word (COM automation): documents held in memory as Open XML blocks, saved as .docx (no COM).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -59,8 +58,6 @@ namespace Microsoft.Office.Interop.Word
 
         internal Documents(Application app) { this.app = app; }
 
-        public int Count => List.Count;
-
         public Document Add(object Template = null, object NewTemplate = null, object DocumentType = null, object Visible = null)
         {
             Document doc = new Document(app, "Document" + ++created);
@@ -77,7 +74,6 @@ namespace Microsoft.Office.Interop.Word
 
         public Application Application { get; }
         public string Name { get; private set; }
-        public string FullName { get; private set; }
         public bool Saved { get; set; }
         public PageSetup PageSetup { get; } = new WordPageSetup();
         /// <summary>The whole document.</summary>
@@ -87,7 +83,6 @@ namespace Microsoft.Office.Interop.Word
         {
             string path = Path.GetFullPath((string)FileName);
             WordFile.Write(this, path);
-            FullName = path;
             Name = Path.GetFileName(path);
             Saved = true;
         }
@@ -127,7 +122,7 @@ namespace Microsoft.Office.Interop.Word
 
         public void Collapse(ref object Direction)
         {
-            if (Application_Given(Direction) && Convert.ToInt32(Direction) == (int)WdCollapseDirection.wdCollapseStart) end = start;
+            if (Given(Direction) && Convert.ToInt32(Direction) == (int)WdCollapseDirection.wdCollapseStart) end = start;
             else start = end;
         }
 
@@ -152,7 +147,7 @@ namespace Microsoft.Office.Interop.Word
             doc.Saved = false;
         }
 
-        private static bool Application_Given(object o) => o != null && !(o is System.Reflection.Missing);
+        private static bool Given(object o) => o != null && !(o is System.Reflection.Missing);
     }
 
     /// <summary>Word's file work: HTML to Open XML blocks (HtmlAgilityPack), blocks to .docx (Open XML SDK).</summary>
