@@ -14,7 +14,7 @@ namespace PelraVex.Tests
     public class ReportTests
     {
         /// <summary>Opens the reports window after the set-up FormTablo does when it opens a table.</summary>
-        static FormRapor Open(tablo_t t)
+        internal static FormRapor Open(tablo_t t)
         {
             ayarlar.LoadSettings();
             reports.CreateReports(t.DersTakvimi ? TABLE_TYPE.COURSE_TABLE : TABLE_TYPE.EXAM_TABLE);
@@ -26,7 +26,7 @@ namespace PelraVex.Tests
         }
 
         /// <summary>The text the engine stand-in answers for the page on show, on one line.</summary>
-        static string Text(Form f) =>
+        internal static string Text(Form f) =>
             Regex.Replace(Dialogs.Get<WebBrowser>(f, "webBrowser1").Document.Body.InnerText, @"\s+", " ");
 
         [Theory]
