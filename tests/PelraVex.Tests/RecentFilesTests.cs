@@ -79,8 +79,7 @@ namespace PelraVex.Tests
                 Assert.Same(l, Assert.Single(m.MdiChildren));
 
                 // Son Kullanılanlar > Listeyi Temizle, merged into the main window's menu.
-                var menu = (MenuStrip)typeof(FormMain).GetField("menuStrip", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m);
-                menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Son Kullanılanlar")
+                Dialogs.Get<MenuStrip>(m, "menuStrip").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Son Kullanılanlar")
                     .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Listeyi Temizle").PerformClick();
                 Assert.Empty(ayarlar.LastUsedFiles);
                 Assert.Empty(Buttons(l));
