@@ -574,6 +574,8 @@ namespace PelraVex
         private void toolStripMenuItemReCreateTablets_Click(object sender, EventArgs e)
         {
             TabletleriYenidenOlustur();
+            TabletleriYukleYenile();
+            SetDegisti(true);
         }
 
         private void toolStripButtonZoomDefault_Click(object sender, EventArgs e)
