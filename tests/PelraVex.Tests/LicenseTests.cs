@@ -12,6 +12,7 @@ namespace PelraVex.Tests
     {
         public LicenseTests()
         {
+            ayarlar.LoadSettings(); // as FormMain does at start, before anything saves them
             lisans.RegisterToAnonymousFree();
         }
 
