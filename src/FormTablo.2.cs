@@ -513,7 +513,7 @@ namespace PelraVex
         }
 
         /// <summary>
-        /// Lists the term's tablets for the selected class or lecturer. For a class, it also
+        /// Lists the term's unplaced tablets for the selected class or lecturer. For a class, it also
         /// scrolls the grid until that class's column is visible.
         /// </summary>
         private void comboBox_filtre_SelectedIndexChanged(object sender, EventArgs e)
@@ -529,7 +529,7 @@ namespace PelraVex
 
                         listBox_liste.SuspendLayout();
                         listBox_liste.Items.Clear();
-                        listBox_liste.Items.AddRange((from t in Tablo.DonemTabletleri() where t.SinifIndex == s.Index select t).ToArray());
+                        listBox_liste.Items.AddRange((from t in Tablo.DonemTabletleri() where t.SinifIndex == s.Index && !t.Atandi select t).ToArray());
                         listBox_liste.ResumeLayout();
 
                         //seçilen sınıfı tabloda göster
@@ -595,7 +595,7 @@ namespace PelraVex
 
                         listBox_liste.SuspendLayout();
                         listBox_liste.Items.Clear();
-                        listBox_liste.Items.AddRange((from t in Tablo.DonemTabletleri() where t.OgrelmIndex == o.Index select t).ToArray());
+                        listBox_liste.Items.AddRange((from t in Tablo.DonemTabletleri() where t.OgrelmIndex == o.Index && !t.Atandi select t).ToArray());
                         listBox_liste.ResumeLayout();
                         break;
                     }

@@ -34,7 +34,7 @@ namespace PelraVex.Tests
                 Assert.Null(g[2, 2].Tag);
 
                 ListBox list = w.Get<ListBox>("listBox_liste");
-                Assert.Equal(t.Tabletler.Take(3), list.Items.Cast<tablet_t>());
+                Assert.Equal(t.Tabletler.Skip(1).Take(2), list.Items.Cast<tablet_t>());
                 w.Get<TabControl>("tabControlCategory").SelectedIndex = 1;
                 w.Get<ComboBox>("comboBox_filtre").SelectedItem = t.OgrElmlar[1];
                 Assert.Equal(new[] { t.Tabletler[3] }, list.Items.Cast<tablet_t>());
@@ -71,18 +71,24 @@ namespace PelraVex.Tests
         }
 
         [Fact]
-        public void DragFromCellBackToList_UnplacesTheTablet()
+        public void DragFromCellBackToList_UnplacesTheTablet_OntoATileOrBelowThem()
         {
             using (var w = new TabloWindow(TestData.Tablo()))
             {
-                tablet_t tb = w.Tablo.Tabletler[0];
+                tablet_t tb = w.Tablo.Tabletler[0], tb1 = w.Tablo.Tabletler[1];
                 ListBox list = w.Get<ListBox>("listBox_liste");
                 w.MouseDown(1, 2, MouseButtons.Left);
-                Point below = list.PointToScreen(new Point(5, list.ClientSize.Height - 2));
-                var e = new DragEventArgs(new DataObject(tb), 0, below.X, below.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Move);
-                w.Call("listBox_liste_DragDrop", list, e);
+                w.DropOnList(tb, new Point(5, 5));
                 Assert.False(tb.Atandi);
                 Assert.Null(w.Grid[1, 2].Tag);
+                Assert.Equal(1, list.Items.Cast<tablet_t>().Count(x => x == tb));
+
+                w.Drop(tb1, 2, 2);
+                Assert.DoesNotContain(tb1, list.Items.Cast<tablet_t>());
+                w.MouseDown(2, 2, MouseButtons.Left);
+                w.DropOnList(tb1, new Point(5, list.ClientSize.Height - 2));
+                Assert.False(tb1.Atandi);
+                Assert.Equal(1, list.Items.Cast<tablet_t>().Count(x => x == tb1));
             }
         }
 
@@ -292,6 +298,15 @@ namespace PelraVex.Tests
             else
                 Call("gridTable_DragDrop", Grid, e);
             return e.Effect;
+        }
+
+        /// <summary>Drops a tablet on the list beside the grid at a point of the list.</summary>
+        public void DropOnList(tablet_t tb, Point at)
+        {
+            ListBox list = Get<ListBox>("listBox_liste");
+            Point screen = list.PointToScreen(at);
+            var e = new DragEventArgs(new DataObject(tb), 0, screen.X, screen.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+            Call("listBox_liste_DragDrop", list, e);
         }
 
         public Point Center(int row, int col)
