@@ -233,6 +233,9 @@ namespace PelraVex
             }
 
             toolStrip1.ResumeLayout();
+            // Mono's merge keeps the items a strip had at its first merge, and its revert fails on
+            // any item added since, such as new day buttons: it is made to take them anew here.
+            typeof(ToolStrip).GetField("pre_merge_items", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(toolStrip1, null);
             if (MdiParent is FormMain parent2)
             {
                 parent2.ToolBarMerge();

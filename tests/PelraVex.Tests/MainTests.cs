@@ -123,6 +123,36 @@ namespace PelraVex.Tests
         }
 
         [Fact]
+        public void ClosingATableAfterTabloBilgileriGivesTheMainStripsTheirOwnItemsBack()
+        {
+            // An error in a window's handler reaches Application.ThreadException; under Mono the
+            // program hangs after one in a close, so the test takes them itself.
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler onError = (o, e) => error = error ?? e.Exception;
+            Application.ThreadException += onError;
+            try
+            {
+                using (var w = new TabloWindow(TestData.Tablo()))
+                {
+                    Dialogs.Run(() => Dialogs.Call(w.Form, "ToolStripMenuItem_bilgiler_Click"), f => Dialogs.Click(f, "button_tamam"));
+                    w.Form.SetDegisti(false);
+                    Dialogs.Call(w.Main, "ToolStripMenuItemFileClose_Click");
+
+                    Assert.Null(error);
+                    Assert.IsType<FormLastUsedFiles>(Assert.Single(w.Main.MdiChildren));
+                    var menu = Field<MenuStrip>(w.Main, "menuStrip").Items.Cast<ToolStripItem>();
+                    Assert.DoesNotContain(menu, i => i.Text == "Tablo" || i.Text == "Yerleştirmeler");
+                    Assert.Single(((ToolStripMenuItem)menu.Single(i => i.Text == "Dosya")).DropDownItems.Cast<ToolStripItem>(), i => i.Text == "Kapat");
+                    Assert.DoesNotContain(Field<ToolStrip>(w.Main, "toolStrip").Items.Cast<ToolStripItem>(), i => i.Text == "Pazartesi" || i.Text == "Tablo Bilgileri");
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+        }
+
+        [Fact]
         public void AboutShowsTheVersionAndHelpSaysWhenItsFileIsMissing()
         {
             Assert.False(File.Exists(utils.GetLocalHelpFile()));
