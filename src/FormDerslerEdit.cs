@@ -26,6 +26,9 @@ namespace PelraVex
 
         static decimal Sinirla(NumericUpDown n, decimal v)
         {
+            // Mono's box ignores the first typed change when its last update left its text as it
+            // was (as EndInit does with 0): a change of value first, as the class editor's Yıl has.
+            n.Value = n.Maximum;
             return Math.Max(n.Minimum, Math.Min(n.Maximum, v));
         }
 

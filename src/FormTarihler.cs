@@ -32,6 +32,8 @@ namespace PelraVex
             {
                 dataGridView_gunler.Rows.Add(d);
             }
+            // Mono keeps the first added row selected too, although MultiSelect is off.
+            dataGridView_gunler.ClearSelection();
             if (sel >= 0 && sel < dataGridView_gunler.Rows.Count) dataGridView_gunler.Rows[sel].Selected = true;
             else if (dataGridView_gunler.Rows.Count > 0)
                 dataGridView_gunler.Rows[dataGridView_gunler.Rows.Count - 1].Selected = true;

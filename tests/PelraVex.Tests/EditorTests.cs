@@ -194,6 +194,28 @@ namespace PelraVex.Tests
         }
 
         [Fact]
+        public void ADigitTypedIntoTheCourseEditorIsKept()
+        {
+            tablo_t t = TestData.Tablo();
+            ders_t elk101 = t.Dersler.Single(d => d.Kodu == "ELK101");
+            elk101.Teo = 0;
+            WithList(new FormDerslerList(t, -1), l =>
+            {
+                Dialogs.Get<ListBox>(l, "listBox_siniflar").SelectedItem = t.Siniflar.Single(x => x.Rumuz == "ELK1");
+                ((FormDerslerList)l).Index = elk101.Index;
+                Dialogs.Call(l, "toolStripButton_Edit_Click");
+            }, f =>
+            {
+                // A key typed into the box changes the text of its inner text box.
+                Dialogs.Get<NumericUpDown>(f, "numericUpDown_teo").Controls.OfType<TextBox>().Single().Text = "3";
+                Dialogs.Click(f, "button_tamam");
+            });
+
+            Assert.Equal(3, elk101.Teo);
+            Assert.Equal(3, t.Tabletler.Count(tb => tb.DersIndex == elk101.Index && tb.TeoUyg == "Teo"));
+        }
+
+        [Fact]
         public void RoomsAreAddedReorderedEditedAndDeletedAndADeletedRoomLeavesNoReferences()
         {
             tablo_t t = TestData.Tablo(true);

@@ -135,6 +135,21 @@ namespace PelraVex.Tests
         }
 
         [Fact]
+        public void ExamDates_SilRemovesOnlyTheSelectedDate()
+        {
+            tablo_t t = TestData.Tablo(true);
+            t.Gunler.Clear();
+            Dialogs.Run(() => new FormTarihler(t).ShowDialog(), f =>
+            {
+                Dialogs.Get<DateTimePicker>(f, "dateTimePickerAddDate").Value = new DateTime(2024, 6, 3);
+                for (int i = 0; i < 3; i++) Dialogs.Click(f, "button_gun_ekle");
+                Dialogs.Click(f, "button_gun_sil");
+                Dialogs.Click(f, "button_tamam");
+            });
+            Assert.Equal(new[] { "03.06.2024", "04.06.2024" }, t.Gunler.Select(g => g.TarihText()));
+        }
+
+        [Fact]
         public void AnEmptyRequiredFieldIsRefused()
         {
             tablo_t t = TestData.Tablo();
