@@ -32,9 +32,9 @@ namespace PelraVex
     }
 
     /// <summary>
-    /// The program's licence. A licence code is the licence record together with this machine's
-    /// code, signed with a hash of both, so that it decodes only on the machine it was made for
-    /// and only while undamaged.
+    /// The program's licence. A licence code is the licence record signed together with this
+    /// machine's code, so that it decodes only on the machine it was made for and only while
+    /// undamaged: the anonymous free licence with a hash, any other with the publisher's key.
     /// </summary>
     public static class lisans
     {
@@ -78,6 +78,22 @@ namespace PelraVex
         }
 
         /// <summary>
+        /// The publisher's public key (RSA modulus, exponent 65537). Its private half, which signs
+        /// every licence but the anonymous free one, is in no file of this program.
+        /// </summary>
+        const string YayinciAnahtari = "v2PytpSLH28JrwFsajq+ZN8TMVHHwEu/GbCevtBE3D+peolirr8dMWfrH5VwGpePUzjI0asGsmkZ0Zs6eBH1Ey7PjEE1EeyeRkiAf/7jacXugaVBQpAsYZRRQLRvBJnIHhzPM8l6F0rWUBJYj+H+IKC2EHl4r7vM8EBoPcOS7LYhDI039w61rv1FP12u3wMbnoqU8sBajYbyRY4omKnA69eTwD7SoW/cyojYKkqgI6dCrdWjPhtbG+Np3OmSMUPWq5HQQaJmB8j9gahbgP+214JQtemyMcy+rS+q8stf/Xd9nFD6tnXpJ6eS7b8SRQwP72p+Ys0CJ9cvngp6FFGUFw==";
+
+        static bool YayinciImzasi(string machine, string record, string imza)
+        {
+            using (RSA rsa = RSA.Create())
+            {
+                rsa.ImportParameters(new RSAParameters { Modulus = Convert.FromBase64String(YayinciAnahtari), Exponent = new byte[] { 1, 0, 1 } });
+                return rsa.VerifyData(Encoding.UTF8.GetBytes("PelraVex|" + machine + "|" + record), Convert.FromBase64String(imza),
+                    HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            }
+        }
+
+        /// <summary>
         /// The code of the current licence for this machine.
         /// </summary>
         public static string EncodeLicenseCode()
@@ -101,7 +117,11 @@ namespace PelraVex
                 if (parts.Length != 2)
                     return false;
                 string record = Encoding.UTF8.GetString(Convert.FromBase64String(parts[0]));
-                if (!string.Equals(parts[1], Imza(LocalMachineCode(), record), StringComparison.OrdinalIgnoreCase))
+                string machine = LocalMachineCode();
+                bool imzali = record == JsonConvert.SerializeObject(AnonymousFree())
+                    ? string.Equals(parts[1], Imza(machine, record), StringComparison.OrdinalIgnoreCase)
+                    : YayinciImzasi(machine, record, parts[1]);
+                if (!imzali)
                     return false;
                 LicenseInfo l = JsonConvert.DeserializeObject<LicenseInfo>(record);
                 if (l == null)

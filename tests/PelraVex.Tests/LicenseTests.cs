@@ -97,6 +97,11 @@ namespace PelraVex.Tests
             Assert.False(lisans.DecodeLicenseCode(body + "-0000000000000000"));
             Assert.False(lisans.DecodeLicenseCode(code.Substring(0, code.Length - 3)));
             Assert.False(lisans.DecodeLicenseCode("not a licence"));
+            // A paid licence with every privilege, hashed as the free one is: only the publisher can sign it.
+            string paid = Newtonsoft.Json.JsonConvert.SerializeObject(new LicenseInfo { LicenseType = LicenseType.REGISTERED_PAID, LicenseName = "Okul",
+                Rooms = true, Supervisors = true, Courses = true, Exams = true });
+            byte[] hash = System.Security.Cryptography.SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("PelraVex|" + lisans.LocalMachineCode() + "|" + paid));
+            Assert.False(lisans.DecodeLicenseCode(Convert.ToBase64String(Encoding.UTF8.GetBytes(paid)) + "-" + string.Concat(hash.Take(8).Select(b => b.ToString("X2")))));
             Assert.Equal("Anonim", lisans.License.LicenseName);
         }
     
@@ -130,6 +135,23 @@ namespace PelraVex.Tests
                 Call(f, "buttonOK_Click");
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 Assert.Equal(code, ayarlar.Settings.LicenseKey);
+            }
+        }
+
+        [Fact]
+        public void RegisterDialogsLeftToTheFinalizerDoNotEndTheProgram()
+        {
+            // As FormLisans opens it: shown as a dialog, cancelled, never disposed.
+            using (var l = new FormLisans())
+            {
+                l.Show();
+                for (int i = 0; i < 6; i++)
+                {
+                    Dialogs.Run(() => Call(l, "buttonAddLicense_Click"), f => f.DialogResult = DialogResult.Cancel);
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                }
+                l.Close();
             }
         }
 
