@@ -83,7 +83,10 @@ namespace Microsoft.Office.Interop.Excel
 
         private static string TextOf(HtmlAgilityPack.HtmlNode node) => TextOf(node.InnerText);
 
-        private static string TextOf(string html) => Regex.Replace(HtmlAgilityPack.HtmlEntity.DeEntitize(html), @"\s+", " ").Trim();
+        private static string TextOf(string html) => Regex.Replace(Decode(html), @"\s+", " ").Trim();
+
+        /// <summary>HTML text as a browser reads it: entities decoded, "&amp;nbsp" without its semicolon too.</summary>
+        internal static string Decode(string html) => HtmlAgilityPack.HtmlEntity.DeEntitize(Regex.Replace(html, "&nbsp(?!;)", "&nbsp;"));
 
         /// <summary>Text outside tables: each block (heading, paragraph, a line of inline text) becomes a row.</summary>
         private static void ReadNode(Worksheet ws, HtmlAgilityPack.HtmlNode node, ref int row, StringBuilder line)

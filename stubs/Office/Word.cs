@@ -182,7 +182,7 @@ namespace Microsoft.Office.Interop.Word
                 if (tag == "head" || tag == "script" || tag == "style" || tag == "title" || child.NodeType == HtmlAgilityPack.HtmlNodeType.Comment) continue;
                 if (child.NodeType == HtmlAgilityPack.HtmlNodeType.Text)
                 {
-                    string t = Regex.Replace(HtmlAgilityPack.HtmlEntity.DeEntitize(child.InnerText), @"\s+", " ");
+                    string t = Regex.Replace(Excel.ExcelFile.Decode(child.InnerText), @"\s+", " ");
                     if (t.Trim().Length == 0) continue;
                     if (current == null) blocks.Add(current = new W.Paragraph());
                     var props = new W.RunProperties();

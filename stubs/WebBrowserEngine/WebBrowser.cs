@@ -128,12 +128,14 @@ namespace Mono.WebKit
         /// <summary>
         /// WebBrowser.Refresh, which Mono's control also runs whenever it is enabled or disabled
         /// (a modal dialog disables its owner), forgets the document until the page has loaded
-        /// again: the page is kept and reported loaded at once.
+        /// again: the page is kept and reported loaded at once, and the control is asked for its
+        /// document, which it makes anew only then (its DocumentTitle does not ask).
         /// </summary>
         public void Reload(ReloadOption option)
         {
             if (loadFinished != null)
                 loadFinished(this, new LoadFinishedEventArgs("about:blank"));
+            GC.KeepAlive((host as System.Windows.Forms.WebBrowser)?.Document);
         }
         public void Reload() { Reload(ReloadOption.None); }
         public void Stop() { }

@@ -276,6 +276,9 @@ namespace PelraVex.Tests
         {
             Excel.Workbook wb = new Excel.Application().Workbooks.Open(ExportTwoIntoOne("toolStripButtonEXCEL_Click", "xlsx"));
             Assert.Equal(new[] { "Ayşe Yılmaz", "Mehmet Kaya" }, new[] { wb.Sheets[1].Name, wb.Sheets[2].Name });
+            Excel.Range used = ((Excel.Worksheet)wb.Sheets[1]).UsedRange;
+            Assert.Contains(Enumerable.Range(1, used.Rows.Count).SelectMany(r => Enumerable.Range(1, used.Columns.Count).Select(c => (string)used[r, c].Text)),
+                            cell => cell.Contains("Programlamaya Giriş (Teo)"));
             Assert.Equal(2, wb.Sheets.Count);
         }
 
@@ -287,6 +290,8 @@ namespace PelraVex.Tests
                 var body = doc.MainDocumentPart.Document.Body;
                 string text = body.InnerText;
                 Assert.True(text.IndexOf("Dr. Ayşe Yılmaz") < text.IndexOf("Prof. Dr. Mehmet Kaya"));
+                // The reports' "&nbsp" without its semicolon is read as a browser reads it.
+                Assert.Contains("Programlamaya Giriş (Teo)", text);
                 Assert.Single(body.Descendants<DocumentFormat.OpenXml.Wordprocessing.Break>(),
                               b => b.Type?.Value == DocumentFormat.OpenXml.Wordprocessing.BreakValues.Page);
             }

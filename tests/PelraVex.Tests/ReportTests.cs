@@ -93,6 +93,25 @@ namespace PelraVex.Tests
         static string Read(string folder, string name) => File.ReadAllText(Path.Combine(folder, name));
 
         [Fact]
+        public void AfterASaveDialogTheNextSuggestedNameIsStillTheReportsTitle()
+        {
+            using (FormRapor f = Open(TestData.Tablo()))
+            {
+                Dialogs.Get<ComboBox>(f, "comboBox_kategori").SelectedIndex = 1; // Öğr.Elm. Haftalık Program
+                Dialogs.Get<CheckedListBox>(f, "checkedListBox_liste").SelectedIndex = 0;
+                string name = null;
+                Dialogs.Run(() => Dialogs.Call(f, "toolStripButtonHTML_Click"), d =>
+                {
+                    name = Dialogs.Get<SaveFileDialog>(f, "saveFileDialog1").FileName;
+                    d.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal("Ayşe Yılmaz.html", name);
+                // The dialog disabled the window, which refreshed the browser: the next export is named from its title too.
+                Assert.Equal("Ayşe Yılmaz", Dialogs.Get<WebBrowser>(f, "webBrowser1").DocumentTitle);
+            }
+        }
+
+        [Fact]
         public void HtmlExportWritesEachReportsHtml()
         {
             string folder = Export("toolStripButtonHTML_Click", false);
