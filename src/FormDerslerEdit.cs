@@ -26,8 +26,9 @@ namespace PelraVex
 
         static decimal Sinirla(NumericUpDown n, decimal v)
         {
-            // Mono's box ignores the first typed change when its last update left its text as it
-            // was (as EndInit does with 0): a change of value first, as the class editor's Yıl has.
+            // Under Mono a box whose last update left its text as it was (EndInit does, at 0)
+            // ignores the first typed change: the value moves first, so that the caller's update
+            // changes the text, as EndInit does for the class editor's Yıl.
             n.Value = n.Maximum;
             return Math.Max(n.Minimum, Math.Min(n.Maximum, v));
         }

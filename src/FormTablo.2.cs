@@ -513,8 +513,8 @@ namespace PelraVex
         }
 
         /// <summary>
-        /// Lists the term's unplaced tablets for the selected class or lecturer. For a class, it also
-        /// scrolls the grid until that class's column is visible.
+        /// Lists the term's unplaced tablets for the selected class or lecturer. For a class, it
+        /// also scrolls the grid until that class's column is visible.
         /// </summary>
         private void comboBox_filtre_SelectedIndexChanged(object sender, EventArgs e)
         {
