@@ -147,6 +147,7 @@ namespace PelraVex
             if (fr.ShowDialog() == DialogResult.OK) {
             	UpdateLicenseInfo();
             }
+            fr.Dispose();
         }
         
         void buttonRemoveLicense_Click(object sender, EventArgs e)

@@ -139,20 +139,22 @@ namespace PelraVex.Tests
         }
 
         [Fact]
-        public void RegisterDialogsLeftToTheFinalizerDoNotEndTheProgram()
+        public void LisansYukleDisposesTheRegisterDialogItShowed()
         {
-            // As FormLisans opens it: shown as a dialog, cancelled, never disposed.
+            // As a user: a made-up code, Tamam, the warning, İptal. Left to the finalizer, Mono's Dispose lays the
+            // dialog out with fonts already freed and ends the program.
+            ayarlar.Settings.LicenseKey = "";
+            Form shown = null;
             using (var l = new FormLisans())
             {
                 l.Show();
-                for (int i = 0; i < 6; i++)
-                {
-                    Dialogs.Run(() => Call(l, "buttonAddLicense_Click"), f => f.DialogResult = DialogResult.Cancel);
-                    GC.Collect();
-                    GC.WaitForPendingFinalizers();
-                }
+                Dialogs.Run(() => Call(l, "buttonAddLicense_Click"),
+                    f => { shown = f; Dialogs.Set(f, "textBoxLicenseCode", "ABCD-EFGH-1234-5678"); Dialogs.Click(f, "buttonOK"); },
+                    box => box.DialogResult = DialogResult.OK);
                 l.Close();
             }
+            Assert.IsType<FormRegister>(shown);
+            Assert.True(shown.IsDisposed);
         }
 
         [Fact]
