@@ -65,7 +65,7 @@ namespace PelraVex
                             // capacity_List or -1 when unused.
                             int[] indexes = SearchRooms(capacity_List.ToArray(), tablets[ti].Mevcut);
 
-                            if (indexes != null)
+                            if (indexes != null && indexes.Any(x => x >= 0))
                             {
                                 // Existing room assignments are replaced only when a search result
                                 // exists.
