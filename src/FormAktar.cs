@@ -199,7 +199,10 @@ namespace PelraVex {
         private void button_ortak_to_tablo_Click(object sender, EventArgs e) {
             foreach (ListViewItem item in listView_baska.CheckedItems) {
                 object o = item.Tag;
-                if (o is bolum_t) { tablo_aktif.Bolumler.Add(o as bolum_t); }
+                if (o is gun_t) { tablo_aktif.Gunler.Add(o as gun_t); }
+                else if (o is saat_t) { tablo_aktif.Saatler.Add(o as saat_t); }
+                else if (o is tablet_t) { tablo_aktif.Tabletler.Add(o as tablet_t); }
+                else if (o is bolum_t) { tablo_aktif.Bolumler.Add(o as bolum_t); }
                 else if (o is sinif_t) { tablo_aktif.Siniflar.Add(o as sinif_t); }
                 else if (o is ogrelm_t) { tablo_aktif.OgrElmlar.Add(o as ogrelm_t); }
                 else if (o is ders_t) { tablo_aktif.Dersler.Add(o as ders_t); }
@@ -217,7 +220,10 @@ namespace PelraVex {
         private void button_tablo_to_ortak_Click(object sender, EventArgs e) {
             foreach (ListViewItem item in listView_aktif.CheckedItems) {
                 object o = item.Tag;
-                if (o is bolum_t) { tablo_baska.Bolumler.Add(o as bolum_t); }
+                if (o is gun_t) { tablo_baska.Gunler.Add(o as gun_t); }
+                else if (o is saat_t) { tablo_baska.Saatler.Add(o as saat_t); }
+                else if (o is tablet_t) { tablo_baska.Tabletler.Add(o as tablet_t); }
+                else if (o is bolum_t) { tablo_baska.Bolumler.Add(o as bolum_t); }
                 else if (o is sinif_t) { tablo_baska.Siniflar.Add(o as sinif_t); }
                 else if (o is ogrelm_t) { tablo_baska.OgrElmlar.Add(o as ogrelm_t); }
                 else if (o is ders_t) { tablo_baska.Dersler.Add(o as ders_t); }
@@ -231,12 +237,12 @@ namespace PelraVex {
             if (openFileDialog1.ShowDialog() == DialogResult.OK) {
                 // LoadTablo returns null when the file cannot be opened. Each successful open adds
                 // a new combo entry, even for a file that is already listed.
-                tablo_baska = utils.LoadTablo(openFileDialog1.FileName);
-                if (tablo_baska != null) {
-                    comboBox_files.Items.Add(tablo_baska);
+                tablo_t yeni = utils.LoadTablo(openFileDialog1.FileName);
+                if (yeni != null) {
+                    comboBox_files.Items.Add(yeni);
                     // Selecting the new entry raises SelectedIndexChanged, which assigns
                     // tablo_baska and refreshes both lists.
-                    comboBox_files.SelectedItem = tablo_baska;
+                    comboBox_files.SelectedItem = yeni;
                 } else MessageBox.Show("Tablo açılamadı.");
             }
         }
