@@ -329,10 +329,11 @@ namespace PelraVex
         {
             int rowno;
             FormProgress frm = new FormProgress();
+            Microsoft.Office.Interop.Excel.Application excel = null;
             try
             {
                 Cursor = Cursors.WaitCursor;
-                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                excel = new Microsoft.Office.Interop.Excel.Application();
                 excel.Visible = false;
                 Microsoft.Office.Interop.Excel.Workbook workbook = excel.Workbooks.Add(Missing.Value);
 
@@ -381,6 +382,19 @@ namespace PelraVex
             }
             catch (Exception ex)
             {
+                if (excel != null)
+                {
+                    try
+                    {
+                        excel.DisplayAlerts = false;
+                        excel.Quit();
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    excel = null;
+                }
                 MessageBox.Show(ex.Message, "Bir Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally

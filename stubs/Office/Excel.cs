@@ -48,6 +48,15 @@ namespace Microsoft.Office.Interop.Excel
                 }
         }
 
+        /// <summary>Whether closing asks about unsaved workbooks; no one is asked here either way.</summary>
+        public bool DisplayAlerts { get; set; } = true;
+
+        /// <summary>Ends the application: its workbooks close unsaved and unshown.</summary>
+        public void Quit()
+        {
+            foreach (Workbook wb in Workbooks.List.ToArray()) wb.Close(false);
+        }
+
         internal static bool Given(object o) => o != null && !(o is Missing);
     }
 
