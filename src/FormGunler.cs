@@ -26,13 +26,14 @@ namespace PelraVex
             // StartPosition is Manual, so the loaded position is the one used.
             ayarlar.LoadFormPosition(this);
 
-            // Defaults are Monday to Friday; the loop below then ticks each GunId 0–6 found in
-            // Tablo.Gunler.
-            checkBox_pazartesi.Checked = true;
-            checkBox_sali.Checked = true;
-            checkBox_carsamba.Checked = true;
-            checkBox_persembe.Checked = true;
-            checkBox_cuma.Checked = true;
+            // Defaults are Monday to Friday when Tablo.Gunler is empty; the loop below then ticks
+            // each GunId 0–6 found in Tablo.Gunler.
+            bool varsayilan = Tablo.Gunler.Count == 0;
+            checkBox_pazartesi.Checked = varsayilan;
+            checkBox_sali.Checked = varsayilan;
+            checkBox_carsamba.Checked = varsayilan;
+            checkBox_persembe.Checked = varsayilan;
+            checkBox_cuma.Checked = varsayilan;
             checkBox_cumaretsi.Checked = false;
             checkBox_pazar.Checked = false;
 
