@@ -35,7 +35,15 @@ namespace PelraVex
 			if (ayarlar.LastUsedFiles == null) return;
 
 			flowLayoutPanelItems.SuspendLayout();
+			Control[] oldButtons = new Control[flowLayoutPanelItems.Controls.Count];
+			flowLayoutPanelItems.Controls.CopyTo(oldButtons, 0);
 			flowLayoutPanelItems.Controls.Clear();
+			foreach (Control old in oldButtons)
+			{
+				Font oldFont = old.Font;
+				old.Dispose();
+				oldFont.Dispose();
+			}
 			// Panel margin plus padding, 10+10+5+5 = 30, so at width 555 each button is 525 wide.
 			int margin = flowLayoutPanelItems.Margin.Left + flowLayoutPanelItems.Margin.Right +
 						flowLayoutPanelItems.Padding.Left + flowLayoutPanelItems.Padding.Right;
@@ -141,7 +149,8 @@ namespace PelraVex
 		private void toolStripMenuItemClearList_Click(object sender, EventArgs e)
 		{
 			// Clearing alone changes nothing on screen; raising Activated rebuilds the buttons.
-			ayarlar.LastUsedFiles.Clear();
+			if (ayarlar.LastUsedFiles != null)
+				ayarlar.LastUsedFiles.Clear();
 			// Listeyi güncelle
 			OnActivated(e);
 		}
