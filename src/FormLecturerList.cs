@@ -162,6 +162,11 @@ namespace PelraVex
 
 		private void button_edit_Click(object sender, EventArgs e)
 		{
+			// Index is negative when no lecturer is selected.
+			if (this.Index < 0)
+			{
+				return;
+			}
 			// The record is edited in place, so the list is reloaded whatever the dialog returns.
 			new FormLecturerEdit(this.Tablo, this.Tablo.OgrElm(this.Index)).ShowDialog();
 			this.LoadOgrElm();
@@ -279,10 +284,11 @@ namespace PelraVex
 		private void toolStripMenuItemExcelExport_Click(object sender, EventArgs e)
 		{
 			FormProgress formProgress = new FormProgress();
+			Microsoft.Office.Interop.Excel.Application excelApp = null;
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				var excelApp = new Microsoft.Office.Interop.Excel.Application();
+				excelApp = new Microsoft.Office.Interop.Excel.Application();
 				excelApp.Visible = false;
 				var excelWorkbook = excelApp.Workbooks.Add(Missing.Value) as Microsoft.Office.Interop.Excel.Workbook;
 				excelWorkbook.Title = this.Tablo.Okuladi;
@@ -347,6 +353,11 @@ namespace PelraVex
 			}
 			catch (Exception ex)
 			{
+				if (excelApp != null && !excelApp.Visible)
+				{
+					excelApp.DisplayAlerts = false;
+					excelApp.Quit();
+				}
 				MessageBox.Show(ex.Message, "Bir Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			finally
