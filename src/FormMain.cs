@@ -252,6 +252,9 @@ namespace PelraVex {
                 return;
             }
             FormTablo f = ActiveMdiChild as FormTablo;
+            if(f == null) {
+                return;
+            }
             // A table that has never been written to disk goes through Save As instead.
             if(File.Exists(f.Filename)) {
                 this.Cursor = Cursors.WaitCursor;
