@@ -307,7 +307,7 @@ namespace PelraVex
         private void toolStripMenuItemExcelExport_Click(object sender, EventArgs e)
         {
             int r;
-            Microsoft.Office.Interop.Excel.Application app;
+            Microsoft.Office.Interop.Excel.Application app = null;
             Microsoft.Office.Interop.Excel.Workbook wb;
 
             FormProgress frm = new FormProgress();
@@ -400,6 +400,17 @@ namespace PelraVex
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message, "Bir Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (app != null)
+                {
+                    try
+                    {
+                        app.DisplayAlerts = false;
+                        app.Quit();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
             finally
             {
