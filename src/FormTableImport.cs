@@ -454,7 +454,10 @@ namespace PelraVex
                 if (tabloOteki != null)
                     LoadAndUpdateData();
                 else
+                {
+                    listViewOteki.Items.Clear();
                     MessageBox.Show("Tablo açılamadı.");
+                }
 
                 UpdateControls();
             }
