@@ -714,7 +714,12 @@ namespace PelraVex
                 }
 
                 // The payload set by DoDragDrop in MouseMove.
-                tablet_t tablet = (tablet_t)e.Data.GetData(typeof(tablet_t));
+                tablet_t tablet = e.Data.GetData(typeof(tablet_t)) as tablet_t;
+                if (tablet == null)
+                {
+                    e.Effect = DragDropEffects.None;
+                    return;
+                }
 
                 // Ders Sınıflar dersi değil ise
                 if (tablet.SinifIndex != sinif.Index)
