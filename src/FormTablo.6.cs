@@ -22,10 +22,11 @@ namespace PelraVex
             // Created outside the try block so that the finally clause can always close it,
             // whether the export succeeds, fails or is cancelled.
             FormProgress formProgress = new FormProgress();
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
                 //Start Excel and get Application object.
-                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
                 // Kept hidden while cells are written so the user only sees the finished workbook.
                 excelApp.Visible = false;
                 Microsoft.Office.Interop.Excel.Workbook excelWorkbook = excelApp.Workbooks.Add(Type.Missing);
@@ -274,7 +275,14 @@ namespace PelraVex
                 // the user opens onto the first tab.
                 excelApp.Visible = true;
             }
-            catch (Exception ex) { MessageBox.Show($"{ex.Message}", "Bir Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+            catch (Exception ex)
+            {
+                if (excelApp != null)
+                {
+                    try { excelApp.DisplayAlerts = false; excelApp.Quit(); } catch { }
+                }
+                MessageBox.Show($"{ex.Message}", "Bir Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
+            }
             finally { formProgress.Close(); }
         }
 
