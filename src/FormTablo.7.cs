@@ -24,9 +24,10 @@ namespace PelraVex
         {
             int row, col;
             var frm = new FormProgress();
+            Microsoft.Office.Interop.Excel.Application excel = null;
             try
             {
-                var excel = new Microsoft.Office.Interop.Excel.Application();
+                excel = new Microsoft.Office.Interop.Excel.Application();
                 excel.Visible = false;
                 Microsoft.Office.Interop.Excel.Workbook workbook = excel.Workbooks.Add(Missing.Value);
                 workbook.Title = Tablo.Okuladi;
@@ -284,6 +285,17 @@ namespace PelraVex
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Bir Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (excel != null)
+                {
+                    try
+                    {
+                        excel.DisplayAlerts = false;
+                        excel.Quit();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
             finally
             {
