@@ -277,7 +277,7 @@ namespace PelraVex
                         string backupfilename = $"{Path.GetFileNameWithoutExtension(filename)}_v{Tablo.Versiyon}_yedek".Replace(".", "_") + Path.GetExtension(filename);
                         string backuppath = Path.Combine(directory, backupfilename);
                         //Backup old version
-                        File.Copy(filename, backuppath);
+                        File.Copy(Filename, backuppath);
                         //Replace current version
                         Tablo.Versiyon = versiyon.Current;
                     }
