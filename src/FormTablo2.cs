@@ -327,9 +327,9 @@ namespace PelraVex
 
 			}
 
-			foreach (Control c in this.Controls)
+			foreach (ToolStripItem c in this.toolStrip1.Items.OfType<ToolStripItem>().ToList())
 			{
-				if (c.Name.StartsWith("toolStripButton_Gunler")) c.Dispose();
+				if (c.Name != null && c.Name.StartsWith("toolStripButton_Gunler")) { this.toolStrip1.Items.Remove(c); c.Dispose(); }
 			}
 
 			int row = this.grid.RowsCount;
@@ -1155,6 +1155,9 @@ namespace PelraVex
 					}
 					else // atanmış öğeyi atanmamış öğeler listesine at
 					{
+						foreach (int tdi in tablet.DersliklerIndex)
+							this.Tablo.TabletDersligiTekseYoksaSil(tablet.GunIndex, tablet.SaatIndex, tdi);
+						tablet.Kalan = tablet.Mevcut;
 						tablet.Atandi = false;
 						tablet.GunIndex = -1;
 						tablet.SaatIndex = -1;
@@ -1176,6 +1179,9 @@ namespace PelraVex
 				}
 				else
 				{
+					foreach (int tdi in tablet.DersliklerIndex)
+						this.Tablo.TabletDersligiTekseYoksaSil(tablet.GunIndex, tablet.SaatIndex, tdi);
+					tablet.Kalan = tablet.Mevcut;
 					tablet.Atandi = false;
 					tablet.GunIndex = -1;
 					tablet.SaatIndex = -1;
@@ -1211,7 +1217,7 @@ namespace PelraVex
 			PositionFromMouseDown = grid.PositionAtPoint(new Point(e.X, e.Y));
 
 			// On the class tab, pressing a column selects its class in the filter.
-			if (this.tabControl_kategori.SelectedIndex == 0)
+			if (this.tabControl_kategori.SelectedIndex == 0 && this.grid[0, PositionFromMouseDown.Column].Tag is sinif_t)
 				this.comboBox_filtre.SelectedItem = this.grid[0, PositionFromMouseDown.Column].Tag;
 
 			// tabloya tıklandığında
@@ -1713,13 +1719,25 @@ namespace PelraVex
 					tderslik_t tdd = this.Tablo.TabletDersligi(t.GunIndex, t.SaatIndex, d.Index);
 					if (tdd != null)
 					{
-						// If the room holds more than this tablet's whole Mevcut, only t.Mevcut is
-						// handed back. Otherwise Kalan is recomputed from the seats the tablet
-						// still holds in its other listed rooms.
+						// If the room holds more than this tablet's whole Mevcut, only the seats the
+						// tablet placed outside its other listed rooms are handed back. Otherwise
+						// Kalan is recomputed from the seats the tablet still holds in its other
+						// listed rooms.
 						if (t.Mevcut < tdd.Mevcut)
 						{
-							t.Kalan += t.Mevcut;
-							tdd.Mevcut -= t.Mevcut;
+							int sum = 0;
+							foreach (int tddi in t.DersliklerIndex)
+							{
+								if (tddi != d.Index)
+								{
+									var tdd_ = this.Tablo.TabletDersligi(tddi);
+									if (tdd_ != null)
+										sum += tdd_.Mevcut;
+								}
+							}
+							int tut = Math.Max(0, t.Mevcut - t.Kalan - sum);
+							t.Kalan += tut;
+							tdd.Mevcut -= tut;
 						}
 						else
 						{
@@ -1848,6 +1866,11 @@ namespace PelraVex
 					return;
 				}
 				tablet_t t = (tablet_t)e.Data.GetData(typeof(tablet_t));
+				if (t == null)
+				{
+					e.Effect = DragDropEffects.None;
+					return;
+				}
 
 				if (t.SinifIndex != s.Index) // bu sınıfın öğretim tableti ?
 				{
@@ -2149,7 +2172,7 @@ namespace PelraVex
 							saat_t s = this.grid[row, 1].Tag as saat_t;
 							if (s != null)
 							{
-								foreach (tablet_t t in this.Tablo.Tabletler.Where(t => t.Atandi && t.SinifIndex == sn.Index))
+								foreach (tablet_t t in this.Tablo.Tabletler.Where(t => t.Atandi && t.SinifIndex == sn.Index && t.GunIndex == g.Index && t.SaatIndex == s.Index))
 								{
 									if (this.Tablo.DersTakvimi) // ders takvimi ise
 									{
@@ -2240,11 +2263,13 @@ namespace PelraVex
 						{
 							if (!t.Atandi)
 								continue;
+							if (t.SinifIndex != sn.Index || t.GunIndex != g.Index || t.SaatIndex != s.Index)
+								continue;
 							if (t.YedekGozetmenlerIndex.Count > 0)
 								continue;
 							foreach (ogrelm_t o in this.Tablo.OgrElmlar)
 							{
-								if (this.Tablo.YedekGozetmenlikVarMi(g.Index, s.Index, o.Index))
+								if (!this.Tablo.YedekGozetmenlikVarMi(g.Index, s.Index, o.Index))
 								{
 									t.YedekGozetmenlerIndex.Add(o.Index);
 									break;
@@ -2355,6 +2380,9 @@ namespace PelraVex
 				}
 				if (t == null) return;
 
+				foreach (int tdi in t.DersliklerIndex)
+					this.Tablo.TabletDersligiTekseYoksaSil(t.GunIndex, t.SaatIndex, tdi);
+				t.Kalan = t.Mevcut;
 				t.Atandi = false;
 				t.GunIndex = -1;
 				t.SaatIndex = -1;
@@ -2483,6 +2511,7 @@ namespace PelraVex
 								this.Cursor = Cursors.Default;
 							}
 						}
+						if (this.Degisti) e.Cancel = true;
 					}
 					else if (r == DialogResult.Cancel)
 					{
@@ -2546,7 +2575,7 @@ namespace PelraVex
 							if (q.Count() > 1)
 							{
 								var qq = q.GroupBy(grup => grup.OrtakIndex).Distinct();
-								if (qq.Count() > 1)
+								if (qq.Count() > 1 || q.Any(x => x.OrtakIndex < 0))
 								{
 									s += this.Tablo.OgrElm(o.Index).UAdSoyad + " : " + this.Tablo.Gun(g.Index).Gun + " " + this.Tablo.Saat(sa.Index).Saat_TekSatir() + " (";
 									foreach (var t in q)
@@ -2734,6 +2763,8 @@ namespace PelraVex
 					}
 				}
 			}
+			this.Degisti = true;
+			this.TabletleriYukleYenile();
 		}
 
 		private void AktarToolStripMenuItem_Click(object sender, EventArgs e)
