@@ -109,6 +109,7 @@ namespace PelraVex
 			this.button_basla.Name = "button_basla";
 			this.button_basla.Size = new System.Drawing.Size(80, 43);
 			this.button_basla.TabIndex = 0;
+			this.button_basla.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.button_basla.Text = "Başla";
 			this.button_basla.UseVisualStyleBackColor = true;
 			// 
@@ -118,6 +119,7 @@ namespace PelraVex
 			this.button_iptal.Name = "button_iptal";
 			this.button_iptal.Size = new System.Drawing.Size(80, 43);
 			this.button_iptal.TabIndex = 1;
+			this.button_iptal.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.button_iptal.Text = "İptal";
 			this.button_iptal.UseVisualStyleBackColor = true;
 			// 
