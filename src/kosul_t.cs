@@ -111,6 +111,7 @@ namespace PelraVex
             }
             
             g.Flush();
+            g.Dispose();
             return _image;
         }
 
