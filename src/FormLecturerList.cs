@@ -591,6 +591,7 @@ namespace PelraVex
 			((ISupportInitialize)this.dataGridView1).BeginInit();
 			this.toolStrip1.SuspendLayout();
 			base.SuspendLayout();
+			this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel_pos });
 			this.statusStrip1.Location = new Point(0, 413);
 			this.statusStrip1.Name = "statusStrip1";
 			this.statusStrip1.Size = new Size(581, 22);
