@@ -164,6 +164,8 @@ namespace PelraVex
 
         private void buttonEdit_Click(object sender, EventArgs e)
         {
+            // Index is negative when no department is selected.
+            if (Index < 0) return;
             FormBolumlerEdit f = new FormBolumlerEdit(Tablo.Bolum(Index));
             f.ShowDialog();
             LoadBolumler();

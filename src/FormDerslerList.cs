@@ -314,6 +314,8 @@ namespace PelraVex
         }
         private void toolStripButton_Edit_Click(object sender, EventArgs e)
         {
+            // Index is negative when no course is selected.
+            if (Index < 0) return;
             FormDerslerEdit frm = new FormDerslerEdit(Tablo, Tablo.Ders(Index));
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

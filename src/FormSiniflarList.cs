@@ -158,6 +158,8 @@ namespace PelraVex
 
         private void toolStripButton_Edit_Click(object sender, EventArgs e)
         {
+            // Index is negative when no class is selected.
+            if (Index < 0) return;
             FormSiniflarEdit frm = new FormSiniflarEdit(Tablo, Tablo.Sinif(Index));
             frm.ShowDialog();
             LoadSiniflar();
