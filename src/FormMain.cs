@@ -270,6 +270,9 @@ namespace PelraVex {
                 return;
             }
             FormTablo f = ActiveMdiChild as FormTablo;
+            if(f == null) {
+                return;
+            }
             saveFileDialog1.DefaultExt = ".ott";
             // The dialog starts in the table's current folder, with its current file name.
             saveFileDialog1.InitialDirectory = Path.GetDirectoryName(f.Filename);
