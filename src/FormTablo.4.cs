@@ -518,8 +518,7 @@ namespace PelraVex
                         else
                         {
                             // If the file does not exist on disk yet, the user picks a path,
-                            // starting from the current name and folder. Cancelling this dialog
-                            // still closes the form without saving.
+                            // starting from the current name and folder.
                             saveFileDialog1.DefaultExt = ".ott";
                             saveFileDialog1.InitialDirectory = Path.GetDirectoryName(Filename);
                             saveFileDialog1.FileName = Path.GetFileName(Filename);
@@ -530,6 +529,9 @@ namespace PelraVex
                                 Cursor = Cursors.Default;
                             }
                         }
+                        // Cancelling the save dialog, or refusing to save an older or newer
+                        // version, keeps the form open with its changes.
+                        if (Degisti) e.Cancel = true;
                     }
                     else if (dr == DialogResult.Cancel)
                     {
