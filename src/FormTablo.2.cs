@@ -223,6 +223,7 @@ namespace PelraVex
                                 gfx.DrawImage(bmptl, wcur, hcur);
                                 wcur += wth;
                             }
+                            gfx.Dispose();
 
                             gridTable[row, col].Image = bmpChart;
                         }
