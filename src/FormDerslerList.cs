@@ -823,9 +823,10 @@ namespace PelraVex
         private void toolStripMenuItemExcelExport_Click(object sender, EventArgs e)
         {
             FormProgress frm = new FormProgress();
+            Excel.Application excelApp = null;
             try
             {
-                Excel.Application excelApp = new Excel.Application();
+                excelApp = new Excel.Application();
                 excelApp.Visible = false;
                 Excel.Workbook excelBook = excelApp.Workbooks.Add();
                 excelBook.Title = Tablo.Okuladi;
@@ -910,6 +911,10 @@ namespace PelraVex
             }
             catch (Exception ex)
             {
+                if (excelApp != null)
+                {
+                    try { excelApp.DisplayAlerts = false; excelApp.Quit(); } catch { }
+                }
                 System.Windows.Forms.MessageBox.Show(ex.Message, "Bir Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             finally
