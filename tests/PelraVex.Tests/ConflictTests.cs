@@ -117,6 +117,11 @@ namespace PelraVex.Tests
             Assert.Equal(new[] { 20, 40 }, bil.DersliklerIndex.OrderBy(i => i));
             Assert.Equal(new[] { 10 }, elk.DersliklerIndex);
             Assert.Equal(new[] { 10, 20, 40 }, t.TabletDerslikleri.Select(td => td.DerslikIndex).OrderBy(i => i));
+
+            // An exam too big for the ticked rooms left keeps the rooms it has.
+            elk.Mevcut = 100;
+            new AutoPlaceRooms(t).AutoPlaceStart();
+            Assert.Equal(new[] { 10 }, elk.DersliklerIndex);
         }
 
         [Fact]

@@ -80,6 +80,9 @@ namespace PelraVex.Tests
                 using (FormMain m = Start(""))
                 {
                     Assert.IsType<FormLastUsedFiles>(Assert.Single(m.MdiChildren));
+                    // Save and Save As have no table to save while the recent-files view is active.
+                    Call(m, "MenuFileSave");
+                    Call(m, "MenuFileSaveAs");
                     m.Close();
                 }
             }

@@ -112,6 +112,53 @@ namespace PelraVex.Tests
         }
 
         [Fact]
+        public void AnOlderTableSavedUnderANewNameIsUpgradedAndItsOwnFileBackedUp()
+        {
+            string file = TempFile(), dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                utils.SaveTablo(TestData.Tablo(), file);
+                string xml = Encoding.UTF8.GetString(utils.DeCompress(utils.LoadFromFile(file)).ToArray()).TrimEnd('\0');
+                xml = xml.Replace("<tablo_versiyon>" + versiyon.Current + "</tablo_versiyon>", "<tablo_versiyon>1.01</tablo_versiyon>");
+                utils.SaveToFile(file, utils.Compress(new MemoryStream(Encoding.UTF8.GetBytes(xml))));
+
+                using (FormMain m = Start())
+                {
+                    m.OpenTableFile(null, file);
+                    FormTablo f = m.MdiChildren.OfType<FormTablo>().Single();
+                    string target = Path.Combine(dir, "yeni.ott");
+                    LicenseTests.AnsweringMessageBoxes(() => f.Save(target), "Yes", "Evet");
+
+                    Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(dir, "yeni_v1_01_yedek.ott")));
+                    Assert.Equal(versiyon.Current, utils.LoadTablo(target).Versiyon);
+                    Assert.Equal(target, f.Filename);
+                    m.Close();
+                }
+            }
+            finally { File.Delete(file); Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void ATableWhoseSaveIsCancelledOnClosingStaysOpenWithItsChanges()
+        {
+            using (FormMain m = Start())
+            {
+                m.OpenTableFile(TestData.Tablo(true), "");
+                FormTablo f = m.MdiChildren.OfType<FormTablo>().Single();
+                f.SetDegisti(true);
+                // Yes to the question; the save dialog that follows is cancelled.
+                Dialogs.Run(() => f.Close(), Dialogs.Yes);
+
+                Assert.False(f.IsDisposed);
+                Assert.Same(f, m.MdiChildren.OfType<FormTablo>().Single());
+                Assert.True(f.Degisti);
+                f.SetDegisti(false);
+                m.Close();
+            }
+        }
+
+        [Fact]
         public void LookupsGiveNullForAnUnknownIndex()
         {
             tablo_t t = TestData.Tablo();
