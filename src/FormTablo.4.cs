@@ -37,8 +37,8 @@ namespace PelraVex
                     if (When_Clock == null)
                         return;
 
-                    tablet_t tabut = (tablet_t)e.Data.GetData(typeof(tablet_t));
-                    if (tabut == null)
+                    tablet_t tablet = (tablet_t)e.Data.GetData(typeof(tablet_t));
+                    if (tablet == null)
                         return;
 
                     // Only Move and Copy change the table. Any other effect still reaches the
@@ -50,18 +50,18 @@ namespace PelraVex
                         // but on the other hand for lectureres, "classrooms" matters..
                         if (Tablo.SinavTakvimi)
                         {
-                            foreach (int index in tabut.DersliklerIndex)
+                            foreach (int index in tablet.DersliklerIndex)
                             {
                                 // In exam mode the tablet's rooms are released from its old day
                                 // and hour before it moves. They must be released while GunIndex
                                 // and SaatIndex still hold the old slot, so this has to run before
                                 // Ata.
-                                Tablo.TabletDersligiTekseYoksaSil(tabut.GunIndex, tabut.SaatIndex, index);
+                                Tablo.TabletDersligiTekseYoksaSil(tablet.GunIndex, tablet.SaatIndex, index);
                             }
                         }
 
                         // When moving the tablet..
-                        tabut.Ata(When_Date.Index, When_Clock.Index);
+                        tablet.Ata(When_Date.Index, When_Clock.Index);
 
                         // Lesson mode: a tablet without a room takes the course's default room
                         // first. Only if the course has none does it fall back to the class's
@@ -70,33 +70,33 @@ namespace PelraVex
                         {
                             // When assigning a tablet in "class times" mode..
                             // remember lecture theater
-                            if (tabut.DerslikIndex < 0)
+                            if (tablet.DerslikIndex < 0)
                             {
-                                ders_t d = Tablo.Ders(tabut.DersIndex);
+                                ders_t d = Tablo.Ders(tablet.DersIndex);
                                 if (d != null && d.Xref_derslik >= 0)
-                                    tabut.DerslikIndex = d.Xref_derslik;
+                                    tablet.DerslikIndex = d.Xref_derslik;
                             }
-                            if (tabut.DerslikIndex < 0)
+                            if (tablet.DerslikIndex < 0)
                             {
-                                sinif_t s = Tablo.Sinif(tabut.SinifIndex);
+                                sinif_t s = Tablo.Sinif(tablet.SinifIndex);
                                 if (s != null && s.Xref_derslik >= 0)
-                                    tabut.DerslikIndex = s.Xref_derslik;
+                                    tablet.DerslikIndex = s.Xref_derslik;
                             }
                         }
                         else
                         {
                             // When assigning a tablet in "exam times" mode..
                             // add the rooms of the tablet to the tablet room list
-                            foreach (int sinifDersigIndex in tabut.DersliklerIndex)
+                            foreach (int sinifDersigIndex in tablet.DersliklerIndex)
                             {
                                 // Exam mode: after Ata, GunIndex and SaatIndex are the new slot.
                                 // Each of the tablet's rooms is registered there only if no entry
                                 // exists yet, so dropping into a slot that already has the room
                                 // does not add it twice.
-                                tderslik_t ta = Tablo.TabletDersligi(tabut.GunIndex, tabut.SaatIndex, sinifDersigIndex);
+                                tderslik_t ta = Tablo.TabletDersligi(tablet.GunIndex, tablet.SaatIndex, sinifDersigIndex);
                                 if (ta == null)
                                 {
-                                    Tablo.TabletDersligiYoksaEkle(sinifDersigIndex, tabut.GunIndex, tabut.SaatIndex);
+                                    Tablo.TabletDersligiYoksaEkle(sinifDersigIndex, tablet.GunIndex, tablet.SaatIndex);
                                 }
                             }
                         }
@@ -141,11 +141,11 @@ namespace PelraVex
             e.Effect = DragDropEffects.None;
 
             // We get the tablet we need to move
-            tablet_t tabut = (tablet_t)e.Data.GetData(typeof(tablet_t));
+            tablet_t tablet = (tablet_t)e.Data.GetData(typeof(tablet_t));
             // The effect starts as None, so the drop is refused until a later drag-over handler
             // enables it. When the data is not a tablet, GetData gives null and the colouring is
             // reset as on leave.
-            TabloRenklendir(tabut);
+            TabloRenklendir(tablet);
         }
 
         // https://stackoverflow.com/a/11827424
@@ -203,7 +203,7 @@ namespace PelraVex
 
             foreach (var et in Tablo.Siniflar)
             {
-                foreach (var tabutlar in Tablo.Tabletler.Where(t => t.SinifIndex == et.Index))
+                foreach (var tablet in Tablo.Tabletler.Where(t => t.SinifIndex == et.Index))
                 {
                     bool yerlestirildi = false;
                     c = 0;
@@ -217,10 +217,10 @@ namespace PelraVex
                             // Ikinci_ogretim selects which hour flag must be set. A class not
                             // marked Ikinci_ogretim only uses hours with Birinci, and a class
                             // marked Ikinci_ogretim only uses hours with Ikinci.
-                            if (!Tablo.Sinif(tabutlar.SinifIndex).Ikinci_ogretim && !s.Birinci) continue;
-                            if (Tablo.Sinif(tabutlar.SinifIndex).Ikinci_ogretim && !s.Ikinci) continue;
+                            if (!Tablo.Sinif(tablet.SinifIndex).Ikinci_ogretim && !s.Birinci) continue;
+                            if (Tablo.Sinif(tablet.SinifIndex).Ikinci_ogretim && !s.Ikinci) continue;
 
-                            var lr = Tablo.Kosul(Tablo.OgrElm(tabutlar.OgrelmIndex).Xref_kosul);
+                            var lr = Tablo.Kosul(Tablo.OgrElm(tablet.OgrelmIndex).Xref_kosul);
                             if (lr != null && !lr.Uygun(g, s)) continue;
 
                             if (Tablo.Tabletler.Where(t => t.Atandi && t.SinifIndex == et.Index && t.GunIndex == g.Index && t.SaatIndex == s.Index).Any())
@@ -237,7 +237,7 @@ namespace PelraVex
                         // c and r are read here only when a break left them on the found slot.
                         // When the loops run to the end they point past the last item, which is
                         // why the yerlestirildi guard is needed.
-                        tabutlar.Ata(Tablo.Gunler[c].Index, Tablo.Saatler[r].Index);
+                        tablet.Ata(Tablo.Gunler[c].Index, Tablo.Saatler[r].Index);
                     }
                 }
             }
@@ -279,17 +279,17 @@ namespace PelraVex
                 {
                     foreach (saat_t s in this.Tablo.Saatler)
                     {
-                        foreach (var tabutlar in this.Tablo.Tabletler)
+                        foreach (var tablet in this.Tablo.Tabletler)
                         {
-                            if (tabutlar.Atandi && tabutlar.GunIndex == g.Index && tabutlar.SaatIndex == s.Index)
+                            if (tablet.Atandi && tablet.GunIndex == g.Index && tablet.SaatIndex == s.Index)
                             {
-                                if (tabutlar.YedekGozetmenlerIndex.Count <= 0)       // tablets that already have a backup supervisor are skipped
+                                if (tablet.YedekGozetmenlerIndex.Count <= 0)       // tablets that already have a backup supervisor are skipped
                                 {
                                     foreach (var o in this.Tablo.OgrElmlar)
                                     {
                                         if (!this.Tablo.YedekGozetmenlikVarMi(g.Index, s.Index, o.Index))
                                         {
-                                            tabutlar.YedekGozetmenlerIndex.Add(o.Index);
+                                            tablet.YedekGozetmenlerIndex.Add(o.Index);
                                             break;
                                         }
                                     }
@@ -386,7 +386,7 @@ namespace PelraVex
             {
                 Position activePosition = gridTable.Selection.ActivePosition;
 
-                tablet_t tabut = null;
+                tablet_t tablet = null;
                 if (gridTable[activePosition].Tag is List<tablet_t>)
                 {
                     List<tablet_t> lis = gridTable[activePosition].Tag as List<tablet_t>;
@@ -394,11 +394,11 @@ namespace PelraVex
                     // it is out of range, nothing is deleted.
                     if (lis != null && IndexFromMouseDown < lis.Count)
                     {
-                        tabut = lis[IndexFromMouseDown];
+                        tablet = lis[IndexFromMouseDown];
                     }
                 }
 
-                if (tabut == null)
+                if (tablet == null)
                 {
                     return;
                 }
@@ -407,13 +407,13 @@ namespace PelraVex
                 {
                     // Exam mode: the tablet's rooms are released from its slot before
                     // AtamayiKaldir, while GunIndex and SaatIndex still name that slot.
-                    foreach (int dersIndex in tabut.DersliklerIndex)
+                    foreach (int dersIndex in tablet.DersliklerIndex)
                     {
-                        Tablo.TabletDersligiTekseYoksaSil(tabut.GunIndex, tabut.SaatIndex, dersIndex);
+                        Tablo.TabletDersligiTekseYoksaSil(tablet.GunIndex, tablet.SaatIndex, dersIndex);
                     }
                 }
 
-                tabut.AtamayiKaldir();
+                tablet.AtamayiKaldir();
 
                 gridTable[activePosition].Tag = null;
                 gridTable[activePosition].Image = null;
