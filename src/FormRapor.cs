@@ -685,7 +685,7 @@ namespace PelraVex
                             excel.Workbooks.Open(temp_path, false, true);
                             File.Delete(temp_path);
 
-                            Workbook WOrkBook = excel.ActiveWorkbook;
+                            Workbook workBook = excel.ActiveWorkbook;
                             Worksheet WorkSheet = excel.ActiveWorkbook.ActiveSheet;
                             WorkSheet.Name = webBrowser1.DocumentTitle;
                             WorkSheet.UsedRange.Replace("_CRLF_", Environment.NewLine);
@@ -770,7 +770,7 @@ namespace PelraVex
                                 if (File.Exists(sFilePath))
                                     File.Delete(sFilePath);
 
-                                WOrkBook.SaveAs(sFilePath, XlFileFormat.xlOpenXMLWorkbook,
+                                workBook.SaveAs(sFilePath, XlFileFormat.xlOpenXMLWorkbook,
                                                                                                 System.Reflection.Missing.Value,
                                                                                                 System.Reflection.Missing.Value,
                                                                                                 System.Reflection.Missing.Value,
@@ -784,7 +784,7 @@ namespace PelraVex
                             }
                             // Closed whether or not it was saved, so the next item's workbook
                             // becomes ActiveWorkbook.
-                            WOrkBook.Close(false);
+                            workBook.Close(false);
 
                             fp.ProgressIncrement(filename);
                             if (fp.Cancel | cancel)
@@ -813,7 +813,7 @@ namespace PelraVex
                 excel.Workbooks.Open(temp_path, false, true);
                 File.Delete(temp_path);
 
-                Workbook WOrkBook = excel.ActiveWorkbook;
+                Workbook workBook = excel.ActiveWorkbook;
                 Worksheet WorkSheet = excel.ActiveWorkbook.ActiveSheet;
 
                 string sSheetName = GenerateFileName(webBrowser1.DocumentTitle, "");
@@ -892,7 +892,7 @@ namespace PelraVex
                 }
                 else
                 {
-                    WOrkBook.Close(false);
+                    workBook.Close(false);
                 }
             }
         }
