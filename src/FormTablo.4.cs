@@ -490,7 +490,7 @@ namespace PelraVex
         /// since no dialog can be answered then. Otherwise the user chooses: Yes saves, No
         /// discards, and Cancel keeps the form open.
         /// </summary>
-        private void FormTablo2_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormTablo_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Degisti)
             {

@@ -508,7 +508,7 @@ namespace PelraVex
             Name = "FormTablo";
             StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             Text = "Tablo";
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(FormTablo2_FormClosing);
+            FormClosing += new System.Windows.Forms.FormClosingEventHandler(FormTablo_FormClosing);
             Load += new System.EventHandler(FormTablo_Load);
             splitContainerTable.Panel1.ResumeLayout(false); splitContainerTable.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)splitContainerTable).EndInit();
