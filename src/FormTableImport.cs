@@ -423,7 +423,7 @@ namespace PelraVex
                 {
                     var d = (i as derslik_t);
                     d.Xref_kosul = -1;
-                    tabloAktif.Derslikler.Add((d as derslik_t));
+                    tabloAktif.Derslikler.Add(d);
                 }
                 else if (i is tablet_t)
                 {
@@ -431,7 +431,7 @@ namespace PelraVex
                     // The assignment object is changed in place, so tabloOteki's copy sees this
                     // call too.
                     tb.AtamayiKaldir();
-                    tabloAktif.Tabletler.Add((tb as tablet_t));
+                    tabloAktif.Tabletler.Add(tb);
                 }
                 else if (i is kosul_t)  tabloAktif.Kosullar.Add((i as kosul_t));
             }
