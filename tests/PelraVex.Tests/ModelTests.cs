@@ -199,7 +199,7 @@ namespace PelraVex.Tests
             tablo_t t = TestData.Tablo(true);
             tablet_t a = t.Tabletler[0], b = t.Tabletler[1];
             derslik_t d1 = t.Derslikler[0];
-            // b joins a's slot and room D1, as a drop does (FormTablo.4.cs).
+            // b joins a's slot and room D1, as a drop does (FormTablo.Menus.cs).
             b.Ata(a.GunIndex, a.SaatIndex);
             b.DersliklerIndex.Add(d1.Index);
             t.TabletDersligiYoksaEkle(d1.Index, b.GunIndex, b.SaatIndex);
