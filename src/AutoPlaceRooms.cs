@@ -217,14 +217,15 @@ namespace PelraVex
         }
 
         /// <summary>
-        /// Lists every totalBit-wide mask with exactly numBit bits set. It scans all 2^totalBit
-        /// values, so cost doubles with each extra room.
+        /// Lists every totalBit-wide mask with exactly numBit bits set, in increasing order. It
+        /// steps from each such mask to the next one, so the cost grows with their count; a
+        /// 64-bit mask holds up to 63 rooms.
         /// </summary>
-        List<uint> GenerateCombinations(int totalBit, int numBit)
+        List<ulong> GenerateCombinations(int totalBit, int numBit)
         {
-            List<uint> combination = new List<uint>();
-            uint total = (uint)Math.Pow(2, totalBit);
-            for (uint i = 0; i < total; i++)
+            List<ulong> combination = new List<ulong>();
+            ulong total = 1UL << totalBit;
+            for (ulong i = (1UL << numBit) - 1; i < total; i = NextCombination(i))
             {
                 int bitCount = 0;
                 for (int j = 0; j < totalBit; j++)
@@ -240,6 +241,15 @@ namespace PelraVex
                 }
             }
             return combination;
+        }
+
+        /// <summary>
+        /// The next larger number with as many bits set as i. Example: 0b0110 gives 0b1001.
+        /// </summary>
+        ulong NextCombination(ulong i)
+        {
+            ulong lowest = i & (~i + 1), higher = i + lowest;
+            return (((higher ^ i) >> 2) / lowest) | higher;
         }
 
         /// <summary>
@@ -262,7 +272,7 @@ namespace PelraVex
 
             for (j = 1; j <= rooms.Length; j++)
             {
-                List<uint> combinations = GenerateCombinations(rooms.Length, j);
+                List<ulong> combinations = GenerateCombinations(rooms.Length, j);
 
                 for (i = 0; i < combinations.Count; i++)
                 {

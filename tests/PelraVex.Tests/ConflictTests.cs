@@ -122,6 +122,13 @@ namespace PelraVex.Tests
             elk.Mevcut = 100;
             new AutoPlaceRooms(t).AutoPlaceStart();
             Assert.Equal(new[] { 10 }, elk.DersliklerIndex);
+
+            // With 32 ticked rooms free in the slot, each exam gets the one room it fills.
+            for (int i = 0; i < 29; i++)
+                Room(t, 100 + i, "E" + i, i == 27 ? 40 : i == 28 ? 100 : 5).Selected = true;
+            new AutoPlaceRooms(t).AutoPlaceStart();
+            Assert.Equal(new[] { 127 }, bil.DersliklerIndex);
+            Assert.Equal(new[] { 128 }, elk.DersliklerIndex);
         }
 
         [Fact]
