@@ -186,8 +186,13 @@ namespace PelraVex
                     s = "Rapor";
             }
 
+            // Without an extension the name is a sheet name, which Excel also refuses with these.
             if (string.IsNullOrEmpty(ext))
+            {
+                foreach (char c in "[]:*?/\\")
+                    s = s.Replace(c, ' ');
                 return s;
+            }
             else
                 return s + "." + ext;
         }
@@ -567,7 +572,11 @@ namespace PelraVex
                                 // the opened temp file is Workbooks[2]. Closing it at the end of
                                 // each pass keeps that index right for the next item.
                                 Worksheet mainSheet = excel.Workbooks[2].ActiveSheet;
-                                mainSheet.Name = webBrowser1.DocumentTitle;
+                                // The sheet is named as in the single-report export below.
+                                string sSheetName = GenerateFileName(webBrowser1.DocumentTitle, "");
+                                if (sSheetName.Length > 31)
+                                    sSheetName = sSheetName.Substring(0, 31);
+                                mainSheet.Name = sSheetName;
                                 mainSheet.UsedRange.Replace("_CRLF_", Environment.NewLine);
 
                                 // Strings are trimmed cell by cell. Non-string values and empty
@@ -655,11 +664,14 @@ namespace PelraVex
 
                             // When ReportOpenFileOrFolder is set, the saved workbook stays open
                             // and Excel is shown. Otherwise the workbook is closed without saving
-                            // again.
+                            // again and the hidden Excel quits.
                             if (ayarlar.Settings.ReportOpenFileOrFolder)
                                 excel.Visible = true;
                             else
+                            {
                                 workBook.Close(false);
+                                excel.Quit();
+                            }
                         }
                     }
                     else
@@ -687,7 +699,10 @@ namespace PelraVex
 
                             Workbook workBook = excel.ActiveWorkbook;
                             Worksheet WorkSheet = excel.ActiveWorkbook.ActiveSheet;
-                            WorkSheet.Name = webBrowser1.DocumentTitle;
+                            string sSheetName = GenerateFileName(webBrowser1.DocumentTitle, "");
+                            if (sSheetName.Length > 31)
+                                sSheetName = sSheetName.Substring(0, 31);
+                            WorkSheet.Name = sSheetName;
                             WorkSheet.UsedRange.Replace("_CRLF_", Environment.NewLine);
 
                             for (int j = 1; j < WorkSheet.UsedRange.Columns.Count; j++)
@@ -728,7 +743,8 @@ namespace PelraVex
 
                             // The choices match ExportToHTML. Yes and Ignore save, and No skips
                             // this file. Cancel saves nothing and ends the loop once this workbook
-                            // is closed.
+                            // is closed. Each file starts as to be saved, as in ExportToHTML.
+                            writeFile = true;
                             if (!overwrite && File.Exists(sFilePath))
                             {
                                 string sFilename = Path.GetFileName(sFilePath);
@@ -792,6 +808,7 @@ namespace PelraVex
                         }
 
                         fp.Close();
+                        excel.Quit();
 
                         if (ayarlar.Settings.ReportOpenFileOrFolder)
                         {
@@ -819,7 +836,7 @@ namespace PelraVex
                 string sSheetName = GenerateFileName(webBrowser1.DocumentTitle, "");
                 // Excel sheet names hold at most 31 characters, so a 40-character title keeps its
                 // first 31. GenerateFileName with an empty extension also turns characters a file
-                // name cannot hold into spaces.
+                // or sheet name cannot hold into spaces.
                 if (sSheetName.Length > 31)
                 {
                     sSheetName = sSheetName.Substring(0, 31);
@@ -865,7 +882,7 @@ namespace PelraVex
                 WorkSheet.PageSetup.BottomMargin = CmToPoint(1.0f);
 
                 // Formatting finishes before the save dialog. If the dialog is cancelled, the
-                // workbook is closed unsaved.
+                // workbook is closed unsaved and the hidden Excel quits.
                 fp.Close();
 
                 saveFileDialog1.OverwritePrompt = true;
@@ -893,6 +910,7 @@ namespace PelraVex
                 else
                 {
                     workBook.Close(false);
+                    excel.Quit();
                 }
             }
         }

@@ -48,11 +48,19 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbook Parent { get; private set; }
 
-        /// <summary>Excel refuses an empty name; here an empty one keeps the old name.</summary>
+        /// <summary>
+        /// Excel refuses an empty name; here an empty one keeps the old name. A name of over 31
+        /// characters, or with one of []:*?/\, is refused as Excel refuses it.
+        /// </summary>
         public string Name
         {
             get => name;
-            set { if (!string.IsNullOrEmpty(value)) name = value; }
+            set
+            {
+                if (value != null && (value.Length > 31 || value.IndexOfAny("[]:*?/\\".ToCharArray()) >= 0))
+                    throw new System.Runtime.InteropServices.COMException("The name '" + value + "' is not valid for a sheet.");
+                if (!string.IsNullOrEmpty(value)) name = value;
+            }
         }
 
         public PageSetup PageSetup { get; private set; }

@@ -252,30 +252,52 @@ namespace PelraVex.Tests
             }
         }
 
-        /// <summary>Exports both lecturers' weekly programmes into one file through handler (the export dialog answered with OK).</summary>
-        static string ExportTwoIntoOne(string handler, string ext)
+        /// <summary>
+        /// Exports both lecturers' weekly programmes through handler into folder, into one file or
+        /// one each (the export dialog answered with OK, then answers). The second lecturer's name
+        /// is too long for a sheet name and holds a character that a sheet name may not.
+        /// </summary>
+        static void ExportTwo(string folder, string handler, bool intoOne, params Action<Form>[] answers)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "pelravex-one-" + Guid.NewGuid().ToString("N"));
             using (FormRapor f = OpenReports(folder))
             {
-                ayarlar.Settings.ReportSingleDocument = true;
+                ayarlar.Settings.ReportSingleDocument = intoOne;
                 ayarlar.Settings.ReportDiscretePages = true;
                 ayarlar.Settings.ReportOpenFileOrFolder = false;
+                rapor.Tablo.OgrElmlar[1].AdSoyad = "Mehmet Kaya [Abdurrahmanoğlu Karadeniz]";
                 Dialogs.Get<ComboBox>(f, "comboBox_kategori").SelectedIndex = 1; // Öğr.Elm. Haftalık Program
                 CheckedListBox liste = Dialogs.Get<CheckedListBox>(f, "checkedListBox_liste");
                 liste.SetItemChecked(0, true);
                 liste.SetItemChecked(1, true);
-                Dialogs.Run(() => Dialogs.Call(f, handler), d => d.DialogResult = DialogResult.OK, Accept);
+                Dialogs.Run(() => Dialogs.Call(f, handler), new Action<Form>[] { d => d.DialogResult = DialogResult.OK }.Concat(answers).ToArray());
                 f.Close();
             }
+        }
+
+        static string ExportTwoIntoOne(string handler, string ext)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pelravex-one-" + Guid.NewGuid().ToString("N"));
+            ExportTwo(folder, handler, true, Accept);
             return Directory.GetFiles(folder, "*." + ext).Single();
+        }
+
+        [Fact]
+        public void ReportsExportToAWorkbookEach_NoKeepsAnExistingOneAndTheNextIsWritten()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pelravex-each-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "Ayşe Yılmaz.xlsx"), "eski");
+            ExportTwo(folder, "toolStripButtonEXCEL_Click", false, d => Dialogs.Click(d, "button_no"));
+            Assert.Equal("eski", File.ReadAllText(Path.Combine(folder, "Ayşe Yılmaz.xlsx")));
+            Excel.Workbook wb = new Excel.Application().Workbooks.Open(Path.Combine(folder, "Mehmet Kaya [Abdurrahmanoğlu Karadeniz].xlsx"));
+            Assert.Equal("Mehmet Kaya  Abdurrahmanoğlu Ka", wb.Sheets[1].Name);
         }
 
         [Fact]
         public void ReportsExportToOneWorkbook_OneSheetEach()
         {
             Excel.Workbook wb = new Excel.Application().Workbooks.Open(ExportTwoIntoOne("toolStripButtonEXCEL_Click", "xlsx"));
-            Assert.Equal(new[] { "Ayşe Yılmaz", "Mehmet Kaya" }, new[] { wb.Sheets[1].Name, wb.Sheets[2].Name });
+            Assert.Equal(new[] { "Ayşe Yılmaz", "Mehmet Kaya  Abdurrahmanoğlu Ka" }, new[] { wb.Sheets[1].Name, wb.Sheets[2].Name });
             Excel.Range used = ((Excel.Worksheet)wb.Sheets[1]).UsedRange;
             Assert.Contains(Enumerable.Range(1, used.Rows.Count).SelectMany(r => Enumerable.Range(1, used.Columns.Count).Select(c => (string)used[r, c].Text)),
                             cell => cell.Contains("Programlamaya Giriş (Teo)"));
