@@ -227,18 +227,7 @@ namespace PelraVex
             ulong total = 1UL << totalBit;
             for (ulong i = (1UL << numBit) - 1; i < total; i = NextCombination(i))
             {
-                int bitCount = 0;
-                for (int j = 0; j < totalBit; j++)
-                {
-                    if (((i >> j) & 1) > 0)
-                    {
-                        bitCount++;
-                    }
-                }
-                if (bitCount == numBit)
-                {
-                    combination.Add(i);
-                }
+                combination.Add(i);
             }
             return combination;
         }
